@@ -1,0 +1,17 @@
+namespace BackendCommunicationManager
+{
+    public class BackendHost
+    {
+        public static readonly string prodHost = "api.backend.example";
+        public static readonly string devHost = "dev.backend.example";
+        public static readonly string prodWebSiteHost = "website.example";
+        public static readonly string devWebSiteHost = "staging.website.example";
+        /// <summary>
+        /// Mutable, so the backend can be switched to devHost. Existing channels keep the old host
+        /// until CreateChannel runs again.
+        /// </summary>
+        public static string host = BackendHost.prodHost;
+        public static string webSiteHost = BackendHost.prodWebSiteHost;
+        public static readonly int port = 443;
+    }
+}
