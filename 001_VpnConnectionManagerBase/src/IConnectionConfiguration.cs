@@ -1,0 +1,7 @@
+namespace VpnConnectionManagerBase
+{
+    // Marker of every protocol's connection settings that IVpnConnectionManager.Connect takes.
+    public interface IConnectionConfiguration
+    {
+    }
+}
