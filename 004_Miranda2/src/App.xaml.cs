@@ -57,7 +57,7 @@ using ShortcutDashboard;
 using ShortcutHelpers.IssueReport;
 using SingBoxVpnConnectionManager;
 using SingleInstanceService;
-using Singleinstance.SingleInstance;
+using static Singleinstance.SingleInstance;
 using System.Text.Json;
 using Unleash;
 using Utils;
@@ -355,7 +355,7 @@ public partial class App : Application, INotifyPropertyChanged
     {
         base.OnLaunched(args);
 
-        singleInstanceServiceServer = new SingleInstanceServiceServer(new SingleInstantServiceImpl(), IPAddress.Loopback.ToString(), 30051);
+        singleInstanceServiceServer = new SingleInstanceServiceServer(new SingleInstantServiceImpl(), IPAddress.Loopback.ToString(), Program.SingleInstancePort);
         singleInstanceServiceServer.Start();
 
         appNavigator = GetService<DeepLinkAppNavigator>();

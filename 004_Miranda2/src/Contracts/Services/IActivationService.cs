@@ -1,0 +1,6 @@
+namespace Miranda2.Contracts.Services;
+
+public interface IActivationService
+{
+    Task ActivateAsync(object activationArgs);
+}

@@ -1,0 +1,14 @@
+using System.Collections.Specialized;
+
+namespace Miranda2.Contracts.Services;
+
+public interface IAppNotificationService
+{
+    void Initialize();
+
+    bool Show(string payload);
+
+    NameValueCollection ParseArguments(string arguments);
+
+    void Unregister();
+}
