@@ -1,0 +1,17 @@
+using Miranda2.Helpers;
+using WinUIEx;
+
+namespace Miranda2;
+
+/// <summary>
+/// The app's one window; ActivationService puts the shell page into it.
+/// </summary>
+public sealed class MainWindow : WindowEx
+{
+    public MainWindow()
+    {
+        WindowIconHelper.Apply(this);
+        Content = null;
+        Title = "AppDisplayName".GetLocalized();
+    }
+}
