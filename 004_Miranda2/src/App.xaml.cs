@@ -271,6 +271,7 @@ public partial class App : Application, INotifyPropertyChanged
                 services.AddSingleton(sp => dispatcherQueue);
 
                 services.AddSingleton<ShortcutDashboardController>();
+                services.AddSingleton<IShortcutDashboardController>(sp => sp.GetRequiredService<ShortcutDashboardController>());
 
                 services.AddSingleton<IIssueReporter, IssueReporter>();
 
