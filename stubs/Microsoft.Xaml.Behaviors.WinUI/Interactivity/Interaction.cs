@@ -19,8 +19,12 @@ public interface IAction
     object Execute(object sender, object parameter);
 }
 
-public static class Interaction
+public sealed class Interaction
 {
+    Interaction()
+    {
+    }
+
     public static readonly DependencyProperty BehaviorsProperty = DependencyProperty.RegisterAttached(
         "Behaviors", typeof(BehaviorCollection), typeof(Interaction), new PropertyMetadata(null, OnBehaviorsChanged));
 
@@ -37,11 +41,6 @@ public static class Interaction
         }
 
         return behaviors;
-    }
-
-    public static void SetBehaviors(DependencyObject obj, BehaviorCollection value)
-    {
-        obj.SetValue(BehaviorsProperty, value);
     }
 
     static void OnBehaviorsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
