@@ -1,0 +1,7 @@
+namespace Infrastructure.Enums
+{
+    public enum HitType
+    {
+        Event
+    }
+}

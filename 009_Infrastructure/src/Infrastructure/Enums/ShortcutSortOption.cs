@@ -1,0 +1,8 @@
+namespace Infrastructure.Enums
+{
+    public enum ShortcutSortOption
+    {
+        Ping,
+        Alphabet
+    }
+}

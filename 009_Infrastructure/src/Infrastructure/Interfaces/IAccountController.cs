@@ -1,0 +1,6 @@
+namespace Infrastructure.Interfaces
+{
+    public interface IAccountController : IController
+    {
+    }
+}

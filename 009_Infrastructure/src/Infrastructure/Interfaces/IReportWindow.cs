@@ -1,0 +1,10 @@
+namespace Infrastructure.Interfaces
+{
+    /// <summary>
+    /// The window where the user reports a problem.
+    /// </summary>
+    public interface IReportWindow
+    {
+        void Activate();
+    }
+}

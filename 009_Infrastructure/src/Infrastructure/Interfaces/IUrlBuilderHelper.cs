@@ -1,0 +1,7 @@
+namespace Infrastructure.Interfaces
+{
+    public interface IUrlBuilderHelper
+    {
+        string AddUrlParameterCid(string url);
+    }
+}
