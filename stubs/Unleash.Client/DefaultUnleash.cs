@@ -44,7 +44,7 @@ public class DefaultUnleash : IUnleash
 
         var context = CurrentContext();
         var enabled = StrategyEvaluator.IsEnabled(toggle, current.Segments, context, out _);
-        RaiseImpression(toggle, enabled, null, context);
+        RaiseImpression(toggle, enabled);
         return enabled;
     }
 
@@ -59,7 +59,7 @@ public class DefaultUnleash : IUnleash
         var context = CurrentContext();
         if (!StrategyEvaluator.IsEnabled(toggle, current.Segments, context, out var strategy))
         {
-            RaiseImpression(toggle, false, null, context);
+            RaiseImpression(toggle, false);
             return defaultValue;
         }
 
@@ -67,8 +67,8 @@ public class DefaultUnleash : IUnleash
         var selected = strategy?.Variants?.Count > 0
             ? StrategyEvaluator.SelectVariant(strategy.GetParameter("groupId") ?? toggleName, strategy.Variants, context)
             : StrategyEvaluator.SelectVariant(toggleName, toggle.Variants, context);
-        RaiseImpression(toggle, true, selected?.Name, context);
-        return selected == null ? defaultValue : new Variant(selected.Name, selected.Payload, true);
+        RaiseImpression(toggle, true);
+        return selected == null ? defaultValue : new Variant(selected.Name, selected.Payload);
     }
 
     public void ConfigureEvents(Action<EventCallbackConfig> callback)
@@ -90,17 +90,11 @@ public class DefaultUnleash : IUnleash
         return context;
     }
 
-    void RaiseImpression(FeatureToggle toggle, bool enabled, string variant, UnleashContext context)
+    void RaiseImpression(FeatureToggle toggle, bool enabled)
     {
         if (toggle.ImpressionData)
         {
-            events.ImpressionEvent?.Invoke(new ImpressionEvent
-            {
-                FeatureName = toggle.Name,
-                Enabled = enabled,
-                Variant = variant,
-                Context = context
-            });
+            events.ImpressionEvent?.Invoke(new ImpressionEvent { FeatureName = toggle.Name, Enabled = enabled });
         }
     }
 
@@ -142,7 +136,7 @@ public class DefaultUnleash : IUnleash
             }
             else if (!response.IsSuccessStatusCode)
             {
-                error = new ErrorEvent { ErrorType = ErrorType.TogglesFetch, StatusCode = (int)response.StatusCode };
+                error = new ErrorEvent { ErrorType = ErrorType.TogglesFetch };
             }
             else
             {
@@ -152,9 +146,9 @@ public class DefaultUnleash : IUnleash
                 updated = true;
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            error = new ErrorEvent { ErrorType = ErrorType.TogglesFetch, Error = ex };
+            error = new ErrorEvent { ErrorType = ErrorType.TogglesFetch };
         }
         finally
         {

@@ -16,7 +16,7 @@ public class UnleashContext
     /// The value of a context field as constraints and stickiness name it; custom fields come
     /// from Properties. Null when the context lacks it.
     /// </summary>
-    public string GetByName(string contextName)
+    internal string GetByName(string contextName)
     {
         switch (contextName)
         {

@@ -24,7 +24,7 @@ public sealed class EventTriggerBehavior : DependencyObject, IBehavior
 
     public ActionCollection Actions { get; } = new ActionCollection();
 
-    public DependencyObject AssociatedObject { get; private set; }
+    DependencyObject AssociatedObject { get; set; }
 
     public void Attach(DependencyObject associatedObject)
     {

@@ -7,8 +7,6 @@ namespace Microsoft.Xaml.Interactivity;
 
 public interface IBehavior
 {
-    DependencyObject AssociatedObject { get; }
-
     void Attach(DependencyObject associatedObject);
 
     void Detach();
@@ -26,7 +24,7 @@ public sealed class Interaction
     }
 
     public static readonly DependencyProperty BehaviorsProperty = DependencyProperty.RegisterAttached(
-        "Behaviors", typeof(BehaviorCollection), typeof(Interaction), new PropertyMetadata(null, OnBehaviorsChanged));
+        "Behaviors", typeof(BehaviorCollection), typeof(Interaction), new PropertyMetadata(null));
 
     /// <summary>
     /// The element's behaviors; made and attached on first use, as XAML adds to it.
@@ -38,15 +36,10 @@ public sealed class Interaction
         {
             behaviors = new BehaviorCollection();
             obj.SetValue(BehaviorsProperty, behaviors);
+            behaviors.Attach(obj);
         }
 
         return behaviors;
-    }
-
-    static void OnBehaviorsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-    {
-        (e.OldValue as BehaviorCollection)?.Detach();
-        (e.NewValue as BehaviorCollection)?.Attach(d);
     }
 }
 
@@ -56,34 +49,22 @@ public sealed class Interaction
 public sealed class BehaviorCollection : DependencyObjectCollection
 {
     readonly List<IBehavior> attached = new List<IBehavior>();
+    DependencyObject associatedObject;
 
     public BehaviorCollection()
     {
         VectorChanged += OnVectorChanged;
     }
 
-    public DependencyObject AssociatedObject { get; private set; }
-
     public void Attach(DependencyObject associatedObject)
     {
-        AssociatedObject = associatedObject;
+        this.associatedObject = associatedObject;
         Sync();
-    }
-
-    public void Detach()
-    {
-        foreach (var behavior in attached)
-        {
-            behavior.Detach();
-        }
-
-        attached.Clear();
-        AssociatedObject = null;
     }
 
     void OnVectorChanged(IObservableVector<DependencyObject> sender, IVectorChangedEventArgs args)
     {
-        if (AssociatedObject != null)
+        if (associatedObject != null)
         {
             Sync();
         }
@@ -103,7 +84,7 @@ public sealed class BehaviorCollection : DependencyObjectCollection
 
         foreach (var added in current.Except(attached).ToList())
         {
-            added.Attach(AssociatedObject);
+            added.Attach(associatedObject);
             attached.Add(added);
         }
     }

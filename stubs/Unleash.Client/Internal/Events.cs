@@ -20,21 +20,16 @@ public class ImpressionEvent
 {
     public string FeatureName { get; set; }
     public bool Enabled { get; set; }
-    public string Variant { get; set; }
-    public UnleashContext Context { get; set; }
 }
 
 public enum ErrorType
 {
-    Client,
     TogglesFetch
 }
 
 public class ErrorEvent
 {
     public ErrorType ErrorType { get; set; }
-    public Exception Error { get; set; }
-    public int? StatusCode { get; set; }
 }
 
 public class TogglesUpdatedEvent

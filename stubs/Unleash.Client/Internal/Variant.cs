@@ -8,25 +8,20 @@ public class Variant
     /// <summary>
     /// Handed in as the fallback; compared by reference to tell "no variant".
     /// </summary>
-    public static readonly Variant DISABLED_VARIANT = new Variant("disabled", null, false);
+    public static readonly Variant DISABLED_VARIANT = new Variant("disabled", null);
 
-    public Variant(string name, Payload payload, bool isEnabled)
+    public Variant(string name, Payload payload)
     {
         Name = name;
         Payload = payload;
-        IsEnabled = isEnabled;
     }
 
     public string Name { get; }
     public Payload Payload { get; }
-    public bool IsEnabled { get; }
 }
 
 public class Payload
 {
-    [JsonPropertyName("type")]
-    public string Type { get; set; }
-
     [JsonPropertyName("value")]
     public string Value { get; set; }
 }
