@@ -73,7 +73,7 @@ namespace Utils
 		/// Members without a Description are never matched, so their plain names are not accepted
 		/// here.
 		/// </summary>
-		public static T GetEnumValueFromDescription<T>(string description)
+		public static T GetEnumValueFromDescription<T>(this string description)
 		{
 			foreach (var member in typeof(T).GetFields())
 			{

@@ -29,7 +29,19 @@ public class NetworkInterfaceInfo
         WPA2_Personal,
         WPA3_Personal,
         WPA3_Enterprise,
-        Wired
+        Wired,
+
+        // The same values under the names of the native DOT11_AUTH_ALGO_* members, as the app's
+        // Wi-Fi security converters spell them.
+        AuthOpen = Open,
+        AuthWep = WEP,
+        AuthWpa = WPA_Enterprise,
+        AuthWpaPsk = WPA_Personal,
+        Auth8021x = WPA2_Enterprise,
+        Auth80211Psk = WPA2_Personal,
+        AuthWpa3Psk = WPA3_Personal,
+        AuthWpa3Ent = WPA3_Enterprise,
+        AuthIhvStart = Wired
     }
 
     public class NetworkInfo

@@ -1,4 +1,3 @@
-using Microsoft.UI.Xaml.Shapes;
 using System;
 using System.Text.RegularExpressions;
 

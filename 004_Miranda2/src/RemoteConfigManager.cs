@@ -67,27 +67,27 @@ namespace Miranda2
 
         private static void StoreToggleToRegistry(string feature, bool isEnabled)
         {
-            Utils.RegistryHelper.CreateRegBoolValue(feature, isEnabled, "FeatureToggles");
-            Utils.Logger.Log($"[{nameof(StoreToggleToRegistry)}]: Feature toggle {feature} is {isEnabled}");
+            global::Utils.RegistryHelper.CreateRegBoolValue(feature, isEnabled, "FeatureToggles");
+            global::Utils.Logger.Log($"[{nameof(StoreToggleToRegistry)}]: Feature toggle {feature} is {isEnabled}");
         }
 
         private static bool ReadToggleFromRegistry(string feature)
         {
-            var value = Utils.RegistryHelper.GetBoolValue(feature, "FeatureToggles");
-            Utils.Logger.Log($"[{nameof(ReadToggleFromRegistry)}]: Feature toggle {feature} is {value}");
+            var value = global::Utils.RegistryHelper.GetBoolValue(feature, "FeatureToggles");
+            global::Utils.Logger.Log($"[{nameof(ReadToggleFromRegistry)}]: Feature toggle {feature} is {value}");
             return value;
         }
 
         private static void StoreTogglePayloadToRegistry(string feature, string valut)
         {
-            Utils.RegistryHelper.CreateRegStringValue(feature + "_payload", valut, "FeatureToggles");
-            Utils.Logger.Log($"[{nameof(StoreTogglePayloadToRegistry)}]: Feature toggle {feature} payload is {valut}");
+            global::Utils.RegistryHelper.CreateRegStringValue(feature + "_payload", valut, "FeatureToggles");
+            global::Utils.Logger.Log($"[{nameof(StoreTogglePayloadToRegistry)}]: Feature toggle {feature} payload is {valut}");
         }
 
         private static string? ReadTogglePayloadFromRegistry(string feature)
         {
-           var value = Utils.RegistryHelper.GetStringValue(feature + "_payload", "FeatureToggles");
-            Utils.Logger.Log($"[{nameof(ReadTogglePayloadFromRegistry)}]: Feature toggle {feature} payload is {value}");
+           var value = global::Utils.RegistryHelper.GetStringValue(feature + "_payload", "FeatureToggles");
+            global::Utils.Logger.Log($"[{nameof(ReadTogglePayloadFromRegistry)}]: Feature toggle {feature} payload is {value}");
             return value;
         }
 
@@ -104,7 +104,7 @@ namespace Miranda2
             //If we can't get a value from unleash because of some reason, then use previous state from registry
             var isEnabled = unleash.IsEnabled(toggleName, ReadToggleFromRegistry(toggleName));
 
-            Utils.Logger.Log($"[{nameof(IsToggleEnabled)}]: {toggleName} is {isEnabled}");
+            global::Utils.Logger.Log($"[{nameof(IsToggleEnabled)}]: {toggleName} is {isEnabled}");
 
             StoreToggleToRegistry(toggleName, isEnabled);
 
@@ -120,7 +120,7 @@ namespace Miranda2
             var unleash = App.GetService<IUnleash>();
             if (unleash is null)
             {
-                Utils.Logger.Log("[GetVariantPayload]: Unleash not initialized, cannot get " + feature );
+                global::Utils.Logger.Log("[GetVariantPayload]: Unleash not initialized, cannot get " + feature );
                 return false;
             }
 
@@ -137,7 +137,7 @@ namespace Miranda2
                 return true;
             }
 
-            Utils.Logger.Log($"[{nameof(GetVariantPayload)}]: {feature} variant disabled or no payload (variant={variant?.Name ?? "null"})");
+            global::Utils.Logger.Log($"[{nameof(GetVariantPayload)}]: {feature} variant disabled or no payload (variant={variant?.Name ?? "null"})");
             return false;
         }
 
@@ -168,7 +168,7 @@ namespace Miranda2
                     }
                 });
 
-                Utils.Logger.Log("ApiAvaliability Checked");
+                global::Utils.Logger.Log("ApiAvaliability Checked");
             }
         }
 
@@ -226,7 +226,7 @@ namespace Miranda2
                 }
                 catch (Exception ex)
                 {
-                    Utils.Logger.Log($"Failed to show dialog: {ex}");
+                    global::Utils.Logger.Log($"Failed to show dialog: {ex}");
                 }
             });
         }
@@ -260,7 +260,7 @@ namespace Miranda2
         {
             if (!GetVariantPayload("shortcuts-settings"))
             {
-                Utils.Logger.Log("UpdateShortcutSettings failed. Remain on default values " + shortcutsSettings);
+                global::Utils.Logger.Log("UpdateShortcutSettings failed. Remain on default values " + shortcutsSettings);
             }
         }
 
@@ -268,7 +268,7 @@ namespace Miranda2
         {
             if (!GetVariantPayload("updater-config"))
             {
-                Utils.Logger.Log("UpdateUpdaterSettings failed.");
+                global::Utils.Logger.Log("UpdateUpdaterSettings failed.");
             }
         }
 
@@ -281,16 +281,16 @@ namespace Miranda2
         {
             if (!GetVariantPayload("stats-ad-block"))
             {
-                Utils.Logger.Log("UpdateStatsAdBlockSettings failed.");
+                global::Utils.Logger.Log("UpdateStatsAdBlockSettings failed.");
             }
         }
 
         private static void UpdateProtocolPrioritySettings()
         {
-            Utils.Logger.Log("[UpdateProtocolPrioritySettings]: fetching protocols-priority from Unleash");
+            global::Utils.Logger.Log("[UpdateProtocolPrioritySettings]: fetching protocols-priority from Unleash");
             if (!GetVariantPayload("protocols-priority"))
             {
-                Utils.Logger.Log("[UpdateProtocolPrioritySettings]: failed - variant disabled or Unleash not ready");
+                global::Utils.Logger.Log("[UpdateProtocolPrioritySettings]: failed - variant disabled or Unleash not ready");
             }
         }
 
@@ -305,7 +305,7 @@ namespace Miranda2
             // here and reach the caller.
             if (string.IsNullOrEmpty(json))
             {
-                Utils.Logger.Log(
+                global::Utils.Logger.Log(
                     typeof(T).Name + " not found in registry. " +
                     (defaultValue is null ? "Returning null." : $"Using default values {defaultValue}"));
                 return defaultValue;
@@ -339,7 +339,7 @@ namespace Miranda2
             var json = ReadTogglePayloadFromRegistry("protocols-priority");
             if (string.IsNullOrEmpty(json))
             {
-                Utils.Logger.Log("protocols-priority not found in registry. Using default.");
+                global::Utils.Logger.Log("protocols-priority not found in registry. Using default.");
                 return ProtocolPrioritySettings.CreateDefault();
             }
 
@@ -356,7 +356,7 @@ namespace Miranda2
             }
             catch (Exception ex)
             {
-                Utils.Logger.Log($"protocols-priority deserialization failed: {ex.Message}. Using default.");
+                global::Utils.Logger.Log($"protocols-priority deserialization failed: {ex.Message}. Using default.");
                 return ProtocolPrioritySettings.CreateDefault();
             }
         }
@@ -404,12 +404,12 @@ namespace Miranda2
             {
                 evt.ImpressionEvent = evt => 
                 { 
-                    Utils.Logger.Log($"{evt.FeatureName}: {evt.Enabled}"); 
+                    global::Utils.Logger.Log($"{evt.FeatureName}: {evt.Enabled}"); 
                 };
 
                 evt.ErrorEvent = evt => 
                 { 
-                    Utils.Logger.Log($"{evt.ErrorType} occured."); 
+                    global::Utils.Logger.Log($"{evt.ErrorType} occured."); 
                 };
 
                 // Payloads are cached before OnTogglesUpdated fires so subscribers read fresh
@@ -417,7 +417,7 @@ namespace Miranda2
                 // and their results are discarded.
                 evt.TogglesUpdatedEvent = evt =>
                 {
-                    Utils.Logger.Log($"Toggles updated on: {evt.UpdatedOn}");
+                    global::Utils.Logger.Log($"Toggles updated on: {evt.UpdatedOn}");
 
                     UpdateShortcutSettings();
                     UpdateUpdaterSettings();

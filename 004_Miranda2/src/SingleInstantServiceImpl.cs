@@ -13,7 +13,7 @@ namespace Miranda2
             ServerCallContext context)
         {
             //Is called only in running process to receive params from other process
-            Utils.Logger.Log("Recieved args from other app intance: " + string.Join(" ", Utils.LogSanitizer.MaskSecrets(request.Args.ToArray())));
+            global::Utils.Logger.Log("Recieved args from other app intance: " + string.Join(" ", global::Utils.LogSanitizer.MaskSecrets(request.Args.ToArray())));
             try
             {
                 // CurrentApp may be null during startup or shutdown, in which case the arguments
@@ -22,7 +22,7 @@ namespace Miranda2
             }
             catch (Exception e)
             {
-                Utils.Logger.Log("SignalExternalCommandLineArgs in SingleInstantServiceImpl got error: " + e.Message);
+                global::Utils.Logger.Log("SignalExternalCommandLineArgs in SingleInstantServiceImpl got error: " + e.Message);
             }
 
             // The reply is always "OK", even when handling threw, so the sending instance cannot

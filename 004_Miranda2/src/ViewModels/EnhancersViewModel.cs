@@ -201,7 +201,7 @@ public partial class EnhancersViewModel : ObservableRecipient, INavigationAware
     private void OpenChromeExtensionLink()
     {
         this.ShowChromeBanner = false;
-        Utils.RegistryHelper.CreateRegBoolValue(chromeExtClickedRegKeyName, true);
+        global::Utils.RegistryHelper.CreateRegBoolValue(chromeExtClickedRegKeyName, true);
         var psi = new System.Diagnostics.ProcessStartInfo
         {
             FileName = AppConstants.GetChromeExtLink(),
@@ -235,7 +235,7 @@ public partial class EnhancersViewModel : ObservableRecipient, INavigationAware
         this.SyncEnhancersFromRegistry();
 
         // The banner shows only when the link was never clicked and remote config allows it.
-        this.ShowChromeBanner = !Utils.RegistryHelper.GetBoolValue(chromeExtClickedRegKeyName) &&
+        this.ShowChromeBanner = !global::Utils.RegistryHelper.GetBoolValue(chromeExtClickedRegKeyName) &&
                                 RemoteConfigManager.ShowAdditionalFeaturesChromeBanner();
 
         StatsAdBlockSettings statsAdBlockSettings =  await RemoteConfigManager.GetStatsAdBlockSettings();

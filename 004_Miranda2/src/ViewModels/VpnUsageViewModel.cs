@@ -13,7 +13,7 @@ namespace Miranda2.ViewModels;
 public class VpnUsageViewModel : ObservableRecipient
 {
     private const double MaxHeight = 180.0;
-    private readonly Utils.VpnUsageStats vpnUsageStats;
+    private readonly global::Utils.VpnUsageStats vpnUsageStats;
     private string todayUsage;
     private string thisWeekUsage;
     private string medianConnection;
@@ -21,7 +21,7 @@ public class VpnUsageViewModel : ObservableRecipient
     private ObservableCollection<VpnDailyUsage> weeklyUsage = new();
     private bool achievement24Unlocked;
 
-    public VpnUsageViewModel(Utils.VpnUsageStats vpnUsageStats, INavigationService navigationService)
+    public VpnUsageViewModel(global::Utils.VpnUsageStats vpnUsageStats, INavigationService navigationService)
     {
         this.vpnUsageStats = vpnUsageStats;
         vpnUsageStats.LoadData();
