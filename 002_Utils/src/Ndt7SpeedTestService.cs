@@ -23,7 +23,13 @@ public class Ndt7SpeedTestService : INdt7SpeedTestService
     /// Both URL lookups call this endpoint separately, so download and upload may be sent to
     /// different servers.
     /// </summary>
-    private const string LocateApiUrl = "https://locate.measurementlab.net/v2/nearest/ndt/ndt7";
+    private const string DefaultLocateApiUrl = "https://locate.measurementlab.net/v2/nearest/ndt/ndt7";
+
+    /// <summary>
+    /// The locate endpoint asked for the test servers; M-Lab's unless set, e.g. to a local ndt7
+    /// server.
+    /// </summary>
+    public string LocateApiUrl { get; set; } = DefaultLocateApiUrl;
     /// <summary>
     /// One receive call fills at most this much; a larger message arrives over several receives,
     /// and each one adds its own count.
