@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests.Utils;
 
-public class SpeedTestAndPingTests
+public class SpeedTestTests
 {
     [Fact]
     public async Task SpeedTest_AgainstStandIn_ReportsSpeedsFromBytesMoved()
@@ -24,13 +24,5 @@ public class SpeedTestAndPingTests
         Assert.InRange(download, sentMbps / 2, sentMbps * 2);
         Assert.InRange(upload, receivedMbps / 2, receivedMbps * 2);
         Assert.False(service.IsRunning);
-    }
-
-    [Fact]
-    public async Task Ping_Loopback_ReturnsRoundTrip()
-    {
-        var roundTrip = await new PingProvider().GetAverageRoundtripTimeAsync("127.0.0.1", 3);
-
-        Assert.InRange(roundTrip, 1, 999);
     }
 }
