@@ -936,7 +936,7 @@ public partial class App : Application, INotifyPropertyChanged
 
         if (launchCount <= 1)
         {
-            AnalyticsTracker.Current.SendEvent(CategoryAnalytics.App, ActionAnalytics.Installed);
+            AnalyticsTracker.Current.SendEvent(CategoryAnalytics.App, ActionAnalytics.install);
 
             var userInfoGetter = Host.Resolve<IUserInfoGetter>();
             var appUrlVal = userInfoGetter.AppUrl ?? string.Empty;

@@ -20,7 +20,7 @@ namespace ShortcutDashboard
                     value,
                     StartAppType.Unknown,
                     screens,
-                    "",
+                    failLog,
                     false,
                     selectedShortcut?.SelectedCluster?.SelectedProtocol.Protocol.ToString(),
                     sourceLocation,

@@ -555,7 +555,7 @@ namespace ShortcutDashboard
         {
             Logger.Log("UpdateOptimalLocationShortcuts");
             var optimalLocationGroup = ShortcutGroups.First(group => group.ShortcutType == Infrastructure.Enums.ShortcutType.WorkGroup);
-            var countryGroup = ShortcutGroups.FirstOrDefault(group => group.ShortcutType == Infrastructure.Enums.ShortcutType.CountryGroup);
+            var countryGroup = ShortcutGroups.FirstOrDefault(group => group.ShortcutType == Infrastructure.Enums.ShortcutType.city);
             if (shortcutsSettings != null && optimalLocationGroup != null && countryGroup != null)
             {
                 optimalLocationGroup.Shortcuts = optimalLocationBuilder?.SetOptimalLocationShortcuts(countryGroup.Shortcuts, shortcutsSettings);
@@ -830,7 +830,7 @@ namespace ShortcutDashboard
                     if (shortcut!.SelectedShortcut != null)
                     {
                         shortcut!.SelectedShortcut.ActivateClicked = DateTime.Now;
-                        ShortcutAnalyticsEventHelper.SendShortcutEvent(shortcut!.SelectedShortcut, ActionAnalytics.ConnectInit, null, shortcut!.Slug);
+                        ShortcutAnalyticsEventHelper.SendShortcutEvent(shortcut!.SelectedShortcut, ActionAnalytics.ConnectClicked, null, shortcut!.Slug);
                     }
                 }
 
@@ -2052,7 +2052,7 @@ namespace ShortcutDashboard
         private void LogOnVpnError(ShortcutsGroupViewModel? group, string statusLog)
         {
             var connectionTime = (long)(DateTime.Now - (group?.SelectedShortcut?.ActivateClicked ?? DateTime.Now)).TotalSeconds;
-            ShortcutAnalyticsEventHelper.SendShortcutEvent(group?.SelectedShortcut, ActionAnalytics.ConnectFailed, connectionTime, group?.Slug, statusLog);
+            ShortcutAnalyticsEventHelper.SendShortcutEvent(group?.SelectedShortcut, ActionAnalytics.ConnectionFailed, connectionTime, group?.Slug, statusLog);
             SentryReporter.ConnectionFailedReport(statusLog, group?.SelectedShortcut?.Id, group?.SelectedShortcut?.Slug, group?.SelectedShortcut?.SelectedCluster?.Id, group?.SelectedShortcut?.SelectedCluster?.CountyCode, group?.SelectedShortcut?.Title, group?.SelectedShortcut?.SelectedCluster?.Hostname, group?.SelectedShortcut?.SelectedCluster?.SelectedProtocol?.Protocol.ToString());
 
             Logger.Log("Connection errror detaild: " + statusLog + " SelectedProtocol: " + group?.SelectedShortcut?.SelectedCluster?.SelectedProtocol?.Protocol);

@@ -125,7 +125,7 @@ public sealed class AnalyticsTracker
                 AnalyticsEvents.Enqueue(analyticsEvent);
                 // A start-app event stops the timer for good and drains the whole queue
                 // synchronously; afterwards events only queue and are never sent by the timer.
-                if (analyticsEvent.StartApp == StartAppType.Yes)
+                if (analyticsEvent.StartApp == StartAppType.Normal)
                 {
                     if (timerTrySendAnalytics != null)
                     {

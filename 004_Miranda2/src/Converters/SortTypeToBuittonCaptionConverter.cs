@@ -17,7 +17,7 @@ namespace Miranda2.Converters
                 // The unboxing cast throws if a non-null value is not a ShortcutSortOption.
                 return (ShortcutSortOption)value switch
                 {
-                    ShortcutSortOption.Alphabetical => App.CurrentApp.Locale.CountryPickerV2SortByName,
+                    ShortcutSortOption.Alphabet => App.CurrentApp.Locale.CountryPickerV2SortByName,
                     ShortcutSortOption.Ping => App.CurrentApp.Locale.CountryPickerV2SortByPing,
                     _ => App.CurrentApp.Locale.CountryPickerV2SortByName
                 };

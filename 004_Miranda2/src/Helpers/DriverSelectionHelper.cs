@@ -10,7 +10,7 @@ namespace Miranda2.Helpers
 
         public Infrastructure.Enums.DriverOptions SelectedDriver { get; set; }
 
-        public void Store(DriverOptions selectedDriver = DriverOptions.Default)
+        public void Store(DriverOptions selectedDriver = DriverOptions.UserLand)
         {
             SelectedDriver = selectedDriver;
             // Stored as the enum's integer, so renumbering DriverOptions members changes what
@@ -24,7 +24,7 @@ namespace Miranda2.Helpers
             // Any integer that isn't a defined member, such as a stray 99, falls back to Default.
             SelectedDriver = Enum.IsDefined(typeof(Infrastructure.Enums.DriverOptions), driverRegValue)
                 ? (Infrastructure.Enums.DriverOptions)driverRegValue
-                : Infrastructure.Enums.DriverOptions.Default;
+                : Infrastructure.Enums.DriverOptions.UserLand;
         }
     }
 }

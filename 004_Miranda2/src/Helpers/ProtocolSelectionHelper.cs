@@ -9,7 +9,7 @@ namespace Miranda2.Helpers
         private static string regKeyName = "vpnprotocol";
 
         public Infrastructure.Enums.VpnProtocolOptions SelectedProtocol { get; set; }
-        public void Store(VpnProtocolOptions selectedProtocol = VpnProtocolOptions.Default)
+        public void Store(VpnProtocolOptions selectedProtocol = VpnProtocolOptions.Auto)
         {
             SelectedProtocol = selectedProtocol;
             // Saved as the enum's integer. Reordering VpnProtocolOptions members changes the
@@ -24,7 +24,7 @@ namespace Miranda2.Helpers
             // Integers with no defined member, for example 99, fall back to Default.
             SelectedProtocol = Enum.IsDefined(typeof(Infrastructure.Enums.VpnProtocolOptions), protocolRegValue)
                 ? (Infrastructure.Enums.VpnProtocolOptions)protocolRegValue
-                : Infrastructure.Enums.VpnProtocolOptions.Default;
+                : Infrastructure.Enums.VpnProtocolOptions.Auto;
         }
     }
 }

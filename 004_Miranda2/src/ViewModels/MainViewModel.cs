@@ -247,7 +247,7 @@ public partial class MainViewModel : ObservableRecipient, INavigationAware
                         case ShortcutType.tv:
                             StreamingItem = item;
                             break;
-                        case ShortcutType.recommended:
+                        case ShortcutType.WorkGroup:
                             OptimalLocationItem = item;
                             break;
                     }

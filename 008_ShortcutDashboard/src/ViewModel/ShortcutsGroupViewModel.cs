@@ -343,19 +343,19 @@ namespace ShortcutDashboard.ViewModel
             // Set the preferred protocol predicate based on the VPN protocol option
             switch (vpnProtocol)
             {
-                case VpnProtocolOptions.Smart: // any protocol
+                case VpnProtocolOptions.Auto: // any protocol
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.SupportedNodesPredicate;
                     break;
                 case VpnProtocolOptions.OpenVpn:
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.PreferredOvpnPredicate;
                     break;
-                case VpnProtocolOptions.Ikev2:
+                case VpnProtocolOptions.IkeV2:
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.PreferredIkev2Predicate;
                     break;
-                case VpnProtocolOptions.Hysteria2:
+                case VpnProtocolOptions.SingBoxTcp:
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.PreferredHysteria2Predicate;
                     break;
-                case VpnProtocolOptions.Wireguard:
+                case VpnProtocolOptions.WireGuardUdp:
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.PreferredWireguardPredicate;
                     break;
                 default:

@@ -307,7 +307,7 @@ public partial class SystemSettingsViewModel : ObservableRecipient, INavigationA
         AvailableVpnProtocols.Add(VpnProtocolOptions.Auto.Description());
         AvailableVpnProtocols.Add(VpnProtocolOptions.WireGuardUdp.Description());
         AvailableVpnProtocols.Add(VpnProtocolOptions.WireGuardTcp.Description());
-        AvailableVpnProtocols.Add(VpnProtocolOptions.Shadowsocks.Description());
+        AvailableVpnProtocols.Add(VpnProtocolOptions.SingBoxTcp.Description());
         AvailableVpnProtocols.Add(VpnProtocolOptions.IkeV2.Description());
     }
 

@@ -70,11 +70,11 @@ public class StreamingViewModel : ObservableRecipient, INavigationAware
         {
             // First throws when no non-null Mobile group exists, even though the list itself is
             // non-empty.
-            Item = items.First(i => i != null && i.ShortcutType == ShortcutType.Mobile);
+            Item = items.First(i => i != null && i.ShortcutType == ShortcutType.tv);
             // The placeholder shows only when both hold: no mobile shortcuts and Hysteria2
             // selected; an empty list under another protocol shows nothing.
             ShowHysteria2Placeholder = Item.Shortcuts.Count == 0 &&
-                                       protocolSelectionHelper.SelectedProtocol == VpnProtocolOptions.Hysteria2;
+                                       protocolSelectionHelper.SelectedProtocol == VpnProtocolOptions.SingBoxTcp;
         }
     }
 
