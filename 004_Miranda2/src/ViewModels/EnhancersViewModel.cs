@@ -10,7 +10,7 @@ using Infrastructure.Interfaces;
 using Miranda2.Contracts.ViewModels;
 using Miranda2.Properties;
 using ShortcutDashboard;
-using Logger = Analytics.Logger.Logger;
+using Logger = Utils.Logger;
 
 namespace Miranda2.ViewModels;
 

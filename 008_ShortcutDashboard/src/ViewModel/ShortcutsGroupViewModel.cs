@@ -244,7 +244,7 @@ namespace ShortcutDashboard.ViewModel
 
                 // pingResults is never cleared in the code shown, so these statistics cover every
                 // run so far, not just this one.
-                AnalyticsTracker.Current.SendEvent(CategoryAnalytics.ServerSettings, ActionAnalytics.ServerPingSuccess, average_ping: this.CalculateAveragePing().ToString(), success_percentage: this.CalculateSuccessPercentage());
+                AnalyticsTracker.Current.SendEvent(CategoryAnalytics.ServerSettings, ActionAnalytics.ServerPingSuccess, cd26Param: this.CalculateAveragePing().ToString(), value: this.CalculateSuccessPercentage());
 
                 this.OnPingFinished?.Invoke();
                 if (pingFinished != null)
@@ -472,7 +472,7 @@ namespace ShortcutDashboard.ViewModel
                 // The search analytics event is sent only when the search finds nothing.
                 if (this.SearchResult is null || this.SearchResult.Count == 0)
                 {
-                    AnalyticsTracker.Current.SendEvent(CategoryAnalytics.ServerSettings, ActionAnalytics.ServerSearch, "", slug: this.Slug, search: this.SearchQuery);
+                    AnalyticsTracker.Current.SendEvent(CategoryAnalytics.ServerSettings, ActionAnalytics.ServerSearch, "", screens: this.Slug, cd38Param: this.SearchQuery);
                 }
             }
         }
@@ -501,7 +501,7 @@ namespace ShortcutDashboard.ViewModel
 
             this.SearchResult = new ObservableCollection<ShortcutViewModel>(this.SortShortcuts(filteredShortcuts));
 
-            AnalyticsTracker.Current.SendEvent(CategoryAnalytics.ServerSettings, ActionAnalytics.ServerFilter, $"#{filterHashtag}", slug: this.Slug);
+            AnalyticsTracker.Current.SendEvent(CategoryAnalytics.ServerSettings, ActionAnalytics.ServerFilter, $"#{filterHashtag}", screens: this.Slug);
         }
 
         public async Task ConnectSelectedShortcut(bool picker = false)
@@ -571,7 +571,7 @@ namespace ShortcutDashboard.ViewModel
                 CategoryAnalytics.ServerSettings,
                 ActionAnalytics.ServersSorted,
                 sortByToAnalyticsString.TryGetValue(this.ShortcutSortBy, out var value) ? value : "unknown",
-                slug: this.Slug);
+                screens: this.Slug);
         }
 
         /// <summary>

@@ -168,7 +168,7 @@ public partial class DashboardViewModel : ObservableRecipient, INavigationAware
 
         AnalyticsTracker.Current.SendEvent(CategoryAnalytics.Dashboard,
             ActionAnalytics.OpenView,
-            value: connectionStatus);
+            label: connectionStatus);
 
         // Set after the check, so only the first visit sends the network-info event; status
         // changes are reported by OnConnectionStatusChanged.
@@ -224,8 +224,8 @@ public partial class DashboardViewModel : ObservableRecipient, INavigationAware
             : "off";
 
         // Sends the raw adapter type and auth enum alongside the derived rating.
-        AnalyticsTracker.Current.SendEvent(CategoryAnalytics.Dashboard, ActionAnalytics.NetworkInfo, value: connectionStatus,
-            action2: NetworkInterfaceType.ToString(), action3: WifiProtectionType.ToString(),
-            action4: WifiProtectionTypeToString());
+        AnalyticsTracker.Current.SendEvent(CategoryAnalytics.Dashboard, ActionAnalytics.NetworkInfo, label: connectionStatus,
+            cd38Param: NetworkInterfaceType.ToString(), cd41Param: WifiProtectionType.ToString(),
+            cd43Param: WifiProtectionTypeToString());
     }
 }

@@ -111,7 +111,7 @@ public partial class SpeedTestViewModel : ObservableRecipient
                     App.MainWindow.DispatcherQueue.TryEnqueue(() => { SpeedTestFinished = true; });
                     // Runs on the worker thread and sends whatever status is current, so a
                     // StopTest during the run reports "cancelled".
-                    AnalyticsTracker.Current.SendEvent(CategoryAnalytics.Dashboard, ActionAnalytics.SpeedTest, speedtestStatus, ping: Ping, downloadSpeed: DownloadSpeed, uploadSpeed: UploadSpeed);
+                    AnalyticsTracker.Current.SendEvent(CategoryAnalytics.Dashboard, ActionAnalytics.SpeedTest, speedtestStatus, cd26Param: Ping, cd38Param: DownloadSpeed, cd41Param: UploadSpeed);
                 }
             });
         }

@@ -122,7 +122,7 @@ namespace Miranda2.ViewModels.LoginViewModels
             if (parameter is string sourceLocation)
             {
                 AnalyticsTracker.Current.SourceLocation = sourceLocation;
-                AnalyticsTracker.Current.SendEvent(CategoryAnalytics.UwpAppAccounting, ActionAnalytics.SettingsLogin, screenLocation: sourceLocation, clickLocation: sourceLocation);
+                AnalyticsTracker.Current.SendEvent(CategoryAnalytics.UwpAppAccounting, ActionAnalytics.SettingsLogin, screens: sourceLocation, cd9Param: sourceLocation);
             }
 
             // The periodic shortcut refresh stops while the sign-in page is shown. The

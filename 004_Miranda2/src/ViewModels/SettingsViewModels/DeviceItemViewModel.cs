@@ -61,9 +61,9 @@ public partial class DeviceItemViewModel : ObservableRecipient
  
             ContentDialogResult result = await unlinkDeviceView.ShowAsync();
         });
-        Analytics.AnalyticsTracker.Current.SendEvent(category: CategoryAnalytics.Settings,
-            subcategory: ActionAnalytics.DeviceUnlink,
-            origin: "");
+        Analytics.AnalyticsTracker.Current.SendEvent(categoryAnalytics: CategoryAnalytics.Settings,
+            actionAnalytics: ActionAnalytics.DeviceUnlink,
+            cd9Param: "");
     }
 
     /// <summary>

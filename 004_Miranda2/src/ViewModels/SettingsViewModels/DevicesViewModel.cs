@@ -91,7 +91,7 @@ public partial class DevicesViewModel : ObservableRecipient, INavigationAware
             AnalyticsTracker.Current.SendEvent(CategoryAnalytics.Settings,
                 ActionAnalytics.DeviceCopyDownloadLink,
                 (devices?.Count ?? 0).ToString(),
-                origin: shareDownloadLinkSource);
+                cd9Param: shareDownloadLinkSource);
         });
         CreateAccoouuntCommand = new RelayCommand(() =>
         {

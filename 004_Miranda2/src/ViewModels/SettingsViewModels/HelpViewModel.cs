@@ -57,7 +57,7 @@ namespace Miranda2.ViewModels.SettingsViewModels
                     UseShellExecute = true
                 });
                 AnalyticsTracker.Current.SendEvent(CategoryAnalytics.Button, ActionAnalytics.OpenPrivacyPolicy,
-                    _screen: "settings");
+                    screens: "settings");
             });
 
             OpenSupportCommand = new RelayCommand(() =>

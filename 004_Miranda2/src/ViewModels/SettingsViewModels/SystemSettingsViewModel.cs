@@ -178,7 +178,7 @@ public partial class SystemSettingsViewModel : ObservableRecipient, INavigationA
 
             Analytics.AnalyticsTracker.Current.SendEvent(CategoryAnalytics.AppEnhancements,
                 ActionAnalytics.AdBlockToggled, value: value ? 1 : 0,
-                sourceLocation: "settings", screenLocation: "settings");
+                cd9Param: "settings", screens: "settings");
         }
     }
 
@@ -200,7 +200,7 @@ public partial class SystemSettingsViewModel : ObservableRecipient, INavigationA
 
             Analytics.AnalyticsTracker.Current.SendEvent(CategoryAnalytics.AppEnhancements,
                 ActionAnalytics.KidsModeToggled, value: value ? 1 : 0,
-                sourceLocation: "settings", screenLocation: "settings");
+                cd9Param: "settings", screens: "settings");
         }
     }
 
@@ -249,7 +249,7 @@ public partial class SystemSettingsViewModel : ObservableRecipient, INavigationA
 
             Analytics.AnalyticsTracker.Current.SendEvent(CategoryAnalytics.AppEnhancements,
                 ActionAnalytics.OnlineThreatsShieldToggled, value: value ? 1 : 0,
-                sourceLocation: "settings", screenLocation: "settings");
+                cd9Param: "settings", screens: "settings");
         }
     }
 

@@ -170,10 +170,10 @@ public sealed partial class CountriesPanel : Page
                     string.Empty,
                     default,
                     default,
-                    scene: ViewModel?.MainViewModel.CountryPickerItem?.Slug,
-                    destination: string.Empty,
-                    origin: "main",
-                    location: vm.Slug + (vm.IsCitiesExpanded ? "-" + vm.SelectedCluster?.EngCity: string.Empty));
+                    screens: ViewModel?.MainViewModel.CountryPickerItem?.Slug,
+                    cd38Param: string.Empty,
+                    cd9Param: "main",
+                    cd25Param: vm.Slug + (vm.IsCitiesExpanded ? "-" + vm.SelectedCluster?.EngCity: string.Empty));
         }
     }
 }
