@@ -25,7 +25,7 @@ using VpnConnectionManagerBase;
 
 namespace ShortcutDashboard
 {
-    public class ShortcutDashboardController
+    public class ShortcutDashboardController : IShortcutDashboardController
     {
         private List<ShortcutsGroup>? rawShortcutGroups;
         private readonly IHost container;
@@ -96,6 +96,10 @@ namespace ShortcutDashboard
             onErrorDisconnectTimer = new System.Timers.Timer(30 * 1000);
             onErrorDisconnectTimer.Elapsed += onErrorDisconnectTimerElapsed;
         }
+
+        object IShortcutDashboardController.CurrentShortcut => CurrentShortcut;
+
+        Task IShortcutDashboardController.DeactivateShortcut(object group) => DeactivateShortcut(group as ShortcutsGroupViewModel);
 
         public ShortcutsGroupViewModel? CurrentShortcut
         {
