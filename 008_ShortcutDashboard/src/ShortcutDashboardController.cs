@@ -144,7 +144,7 @@ namespace ShortcutDashboard
                 {
                     // Nothing is tracked as connected: a tunnel service still
                     // present is an orphan. Report it once and sweep it.
-                    if (!orphanSweepReported && WireGuardServiceLifecycle.Default.GetState() != WireGuardServiceState.Absent)
+                    if (!orphanSweepReported && WireGuardServiceLifecycle.Default.GetState() != WireGuardServiceState.NotInstalled)
                     {
                         orphanSweepReported = true;
                         SentrySdk.CaptureMessage(
@@ -607,7 +607,7 @@ namespace ShortcutDashboard
                 Logger.Log("vpnConnectionManager status: " + status);
                 switch (status)
                 {
-                    case VpnConnectionStatus.Stopped:
+                    case VpnConnectionStatus.Disconnected:
                     case VpnConnectionStatus.Error:
                         toggleGate.MarkConnectInFlight();
                         await ActivateShortcut(group);
@@ -670,7 +670,7 @@ namespace ShortcutDashboard
                 Logger.Log("RetryConnectAfterError: vpnConnectionManager status: " + status);
                 switch (status)
                 {
-                    case VpnConnectionStatus.Stopped:
+                    case VpnConnectionStatus.Disconnected:
                     case VpnConnectionStatus.Error:
                         break;
                     case VpnConnectionStatus.Connected:
@@ -792,7 +792,7 @@ namespace ShortcutDashboard
                         Logger.Log($"[BugErr] ConnectCurrentShortcut: releasing {vpnConnectionManager.GetType().Name} stuck in Error t={Stamp()}");
                         ReleaseFailedManager();
                     }
-                    else if (status != VpnConnectionStatus.Stopped)
+                    else if (status != VpnConnectionStatus.Disconnected)
                     {
                         return;
                     }

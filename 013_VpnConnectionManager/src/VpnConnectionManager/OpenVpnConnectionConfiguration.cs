@@ -101,7 +101,7 @@ key-direction 1
         #endregion
         
         /// <summary>
-        /// Writes a new uniquely named .ovpn file for one server and returns its path. DNS lines
+        /// Writes the .ovpn file named after the shortcut title and returns its path. DNS lines
         /// are written only when enchancersEnabled is true and enhancersSettings is non-empty.
         /// </summary>
         public static string CacheOpenVpnConfig(string shortcutTitle, string address, string port = "443", DriverOptions selectedDriver = DriverOptions.Wintun, bool enchancersEnabled = false, string enhancersSettings = "")
@@ -192,8 +192,8 @@ key-direction 1
         }
 
         /// <summary>
-        /// Every call returns a different path because of the timestamp, so the title alone cannot
-        /// be used to find an earlier file.
+        /// The path depends on the title alone, so DeleteOpenVpnConfig finds the file
+        /// CacheOpenVpnConfig wrote.
         /// </summary>
         private static string CombineOpenVpnConfigPath(string shortcutTitle)
         {
@@ -204,9 +204,7 @@ key-direction 1
             // name.
             var filename = new string(shortcutTitle.ToCharArray().Where(c => !@"\/:*""<>| ".Contains(c)).ToArray());
 
-            // Timestamp down to ten-thousandths of a second, e.g. "Home" gives
-            // "Home202401011230450123.ovpn".
-            var fullPath = path + @"\" + filename + DateTime.Now.ToString("yyyyMMddHHmmssffff") + ".ovpn";
+            var fullPath = path + @"\" + filename + ".ovpn";
 
             return fullPath;
         }
