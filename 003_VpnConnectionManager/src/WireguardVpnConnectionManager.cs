@@ -49,8 +49,8 @@ public class WireguardVpnConnectionManager : IVpnConnectionManager
     }
 
     /// <summary>
-    /// Any other configuration type is ignored. A service that does not come up reports Error
-    /// and throws.
+    /// Any other configuration type is ignored. A tunnel that cannot be installed or does not come
+    /// up reports Error and throws.
     /// </summary>
     public async Task Connect(IConnectionConfiguration connectionConfiguration, string shortcutId)
     {
@@ -64,30 +64,37 @@ public class WireguardVpnConnectionManager : IVpnConnectionManager
         status = VpnConnectionStatus.Connecting;
         SetStatusConnecting?.Invoke();
 
-        // A service left from an earlier session holds the tunnel name; cleanup also deletes old
-        // configs, so it runs before the new config is written.
-        await lifecycle.CleanupAsync();
-        var configFilePath = configuration.GetConfigFile();
-
-        WireguardProcessHelper.StartInstallTunnelService(configFilePath, line =>
+        try
         {
-            lastLog = line;
-            Utils.Logger.Log("[WireGuard] " + line);
-        }, null);
+            // A service left from an earlier session holds the tunnel name; cleanup also deletes
+            // old configs, so it runs before the new config is written.
+            await lifecycle.CleanupAsync();
+            var configFilePath = configuration.GetConfigFile();
 
-        await lifecycle.HardenAfterInstallAsync(() => WireguardProcessHelper.IsInstallInProgress, InstallTimeout, () => disconnectRequested);
-        var running = await lifecycle.WaitForRunningAsync(RunningTimeout, () => disconnectRequested);
+            WireguardProcessHelper.StartInstallTunnelService(configFilePath, line =>
+            {
+                lastLog = line;
+                Utils.Logger.Log("[WireGuard] " + line);
+            }, null);
+
+            await lifecycle.HardenAfterInstallAsync(() => WireguardProcessHelper.IsInstallInProgress, InstallTimeout, () => disconnectRequested);
+            if (!await lifecycle.WaitForRunningAsync(RunningTimeout, () => disconnectRequested) && !disconnectRequested)
+            {
+                throw new InvalidOperationException(lastLog ?? $"WireGuard tunnel service did not start within {RunningTimeout.TotalSeconds:0} s");
+            }
+        }
+        catch (Exception ex)
+        {
+            status = VpnConnectionStatus.Error;
+            lastLog = ex.Message;
+            SetStatusError?.Invoke();
+            throw;
+        }
+
+        // A Disconnect during the connect has settled the status already.
         if (disconnectRequested)
         {
             return;
-        }
-
-        if (!running)
-        {
-            status = VpnConnectionStatus.Error;
-            lastLog ??= $"WireGuard tunnel service did not start within {RunningTimeout.TotalSeconds:0} s";
-            SetStatusError?.Invoke();
-            throw new InvalidOperationException(lastLog);
         }
 
         status = VpnConnectionStatus.Connected;

@@ -45,7 +45,7 @@ namespace OpenVPNUtils
         public void Connect()
         {
             var connectionState = State.CreateSnapshot().ConnectionState;
-            if (connectionState != VPNConnectionState.Stopped && connectionState != VPNConnectionState.Error)
+            if ((connectionState != VPNConnectionState.Stopped && connectionState != VPNConnectionState.Error) || IsOpenVpnRunning)
             {
                 throw new InvalidOperationException("The connection is already running.");
             }
