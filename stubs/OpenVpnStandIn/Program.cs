@@ -1,7 +1,8 @@
 // Stand-in for the openvpn binary: takes --config, --management 127.0.0.1 PORT,
 // --management-query-passwords and --management-hold, asks for the 'Auth' credentials over the
-// management port and reports the states a client passes through up to CONNECTED. It tunnels
-// nothing. The account it accepts is named by OPENVPN_STANDIN_USERNAME / OPENVPN_STANDIN_PASSWORD
+// management port (refusing a user name not of the form "<login>:<shortcut id>", an empty password
+// or a badly quoted command) and reports the states a client passes through up to CONNECTED. It
+// tunnels nothing. The account it accepts is named by OPENVPN_STANDIN_USERNAME / OPENVPN_STANDIN_PASSWORD
 // (any well-formed pair when unset).
 using System.Net;
 using System.Net.Sockets;
@@ -85,7 +86,9 @@ while ((line = reader.ReadLine()) != null)
             Start();
             break;
         case "username":
-            if (words.Count != 3 || words[1] != "Auth" || words[2].Length == 0)
+            // The app sends "<login>:<shortcut id>" as the user name.
+            var separator = words.Count == 3 ? words[2].LastIndexOf(':') : -1;
+            if (words[1] != "Auth" || separator <= 0 || separator == words[2].Length - 1)
             {
                 return Refuse();
             }

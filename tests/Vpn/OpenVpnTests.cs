@@ -8,12 +8,12 @@ namespace Tests.Vpn;
 public class OpenVpnTests
 {
     // The account the openvpn stand-in accepts; quote and backslash test the management quoting.
-    private const string UserName = "node \"user\"";
+    private const string Login = "node \"user\"";
     private const string Password = "pa\\ss word";
 
     static OpenVpnTests()
     {
-        Environment.SetEnvironmentVariable("OPENVPN_STANDIN_USERNAME", UserName);
+        Environment.SetEnvironmentVariable("OPENVPN_STANDIN_USERNAME", Login + ":shortcut-1");
         Environment.SetEnvironmentVariable("OPENVPN_STANDIN_PASSWORD", Password);
     }
 
@@ -22,13 +22,13 @@ public class OpenVpnTests
     {
         StandIns.Place();
         var config = OpenVpnConnectionConfiguration.CacheOpenVpnConfig("Vpn Test Connect", "localhost", "1194", DriverOptions.Wintun);
-        var manager = new OpenVpnConnectionManager(config, 1, new FakeCredentialManager(UserName, Password));
+        var manager = new OpenVpnConnectionManager(config, 1, Credentials.For(Login, Password));
         var connected = new TaskCompletionSource();
         var disconnected = new TaskCompletionSource();
         manager.SetStatusConnected = () => connected.TrySetResult();
         manager.SetStatusDisconnected = () => disconnected.TrySetResult();
 
-        await manager.Connect(null, "shortcut");
+        await manager.Connect(null, "shortcut-1");
         await connected.Task.WaitAsync(TimeSpan.FromSeconds(30));
         Assert.Equal("OpenVPN status: CONNECTED", await manager.GetStatusLog());
 
@@ -43,13 +43,13 @@ public class OpenVpnTests
     {
         StandIns.Place();
         var config = OpenVpnConnectionConfiguration.CacheOpenVpnConfig("Vpn Test Rejected", "localhost");
-        var manager = new OpenVpnConnectionManager(config, 1, new FakeCredentialManager(UserName, "wrong"));
+        var manager = new OpenVpnConnectionManager(config, 1, Credentials.For(Login, "wrong"));
         var error = new TaskCompletionSource();
         var connected = false;
         manager.SetStatusError = () => error.TrySetResult();
         manager.SetStatusConnected = () => connected = true;
 
-        await manager.Connect(null, "shortcut");
+        await manager.Connect(null, "shortcut-1");
         await error.Task.WaitAsync(TimeSpan.FromSeconds(30));
         Assert.False(connected);
         manager.DisposeOvpn();

@@ -9,18 +9,13 @@ namespace Tests.Vpn;
 [Collection("SingBox")]
 public class SingBoxTests
 {
-    private class SplitTunnel : ISplitTunnelHelper
-    {
-        public bool IsSplitTunnelEnabled { get; set; }
-        public bool UseVpn { get; set; }
-    }
-
-    private static readonly FakeCredentialManager Credentials = new("user", "secret");
+    private static ISplitTunnelHelper SplitTunnel(bool enabled = false, bool useVpn = false) => Fake<ISplitTunnelHelper>.Create((name, _) =>
+        name == "get_" + nameof(ISplitTunnelHelper.IsSplitTunnelEnabled) ? enabled : name == "get_" + nameof(ISplitTunnelHelper.UseVpn) ? useVpn : null);
 
     private static (SingBoxVpnConnectionManager, TaskCompletionSource, TaskCompletionSource, TaskCompletionSource) Create()
     {
         StandIns.Place();
-        var manager = new SingBoxVpnConnectionManager(Credentials);
+        var manager = new SingBoxVpnConnectionManager(Credentials.For("user", "secret"));
         TaskCompletionSource connected = new(), error = new(), disconnected = new();
         manager.SetStatusConnected = () => connected.TrySetResult();
         manager.SetStatusError = () => error.TrySetResult();
@@ -39,7 +34,7 @@ public class SingBoxTests
         var (manager, connected, error, _) = Create();
         var title = "SB Rules " + Guid.NewGuid().ToString("N");
         var configuration = new SingBoxConnectionConfiguration("localhost", 443, "localhost", title,
-            new SplitTunnel { IsSplitTunnelEnabled = true, UseVpn = false });
+            SplitTunnel(enabled: true));
 
         await manager.Connect(configuration, "shortcut");
         await connected.Task.WaitAsync(TimeSpan.FromSeconds(5));
@@ -48,7 +43,7 @@ public class SingBoxTests
         var prefix = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\elrator\\singboxconfig\\" + title.Replace(" ", "");
         var file = Directory.GetFiles(Path.GetDirectoryName(prefix)!).Single(f => f.StartsWith(prefix));
         var json = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(file));
-        Assert.Equal("user/secret", (string?)json["outbounds"]![0]!["password"]);
+        Assert.Equal("user:shortcut/secret", (string?)json["outbounds"]![0]!["password"]);
         var rules = json["route"]!["rules"]!;
         Assert.Equal(@"^(.*\.)?video\.example\.org$", (string?)rules[3]!["domain_regex"]![0]);
         Assert.Equal("hysteria-out", (string?)rules[3]!["outbound"]);
@@ -69,7 +64,7 @@ public class SingBoxTests
         SpliTunnelConfigFileHelper.SaveDomainRules(new List<SplitTunnelRule>());
         var (manager, _, error, _) = Create();
         await manager.Connect(new SingBoxConnectionConfiguration("unknown-node.invalid", 443, "unknown-node.invalid", "SB Error",
-            new SplitTunnel()), "shortcut");
+            SplitTunnel()), "shortcut");
 
         var deadline = DateTime.UtcNow.AddSeconds(20);
         while (await manager.GetStatusLog() == null && DateTime.UtcNow < deadline) await Task.Delay(100);
@@ -81,7 +76,7 @@ public class SingBoxTests
 
         var (fatalManager, _, fatalError, fatalDisconnected) = Create();
         await fatalManager.Connect(new SingBoxConnectionConfiguration("localhost", 443, "localhost", "SB Fatal",
-            new SplitTunnel(), true, "not an address,1.1.1.1"), "shortcut");
+            SplitTunnel(), true, "not an address,1.1.1.1"), "shortcut");
         await fatalError.Task.WaitAsync(TimeSpan.FromSeconds(20));
         await fatalDisconnected.Task.WaitAsync(TimeSpan.FromSeconds(20));
         Assert.StartsWith("[Sing-Box Error] FATAL", await fatalManager.GetStatusLog());

@@ -37,7 +37,31 @@ internal static class StandIns
     }
 }
 
-internal class FakeCredentialManager(string userName, string password) : ICredentialManager
+/// <summary>
+/// Answers any interface with the values <c>answer</c> gives by member name, defaults otherwise.
+/// </summary>
+public class Fake<T> : DispatchProxy where T : class
 {
-    public VpnCredential GetNodeCredential(string shortcutId) => new() { UserName = userName, Password = password };
+    private Func<string, object?[]?, object?> answer = (_, _) => null;
+
+    public static T Create(Func<string, object?[]?, object?> answer)
+    {
+        var proxy = DispatchProxy.Create<T, Fake<T>>();
+        ((Fake<T>)(object)proxy).answer = answer;
+        return proxy;
+    }
+
+    protected override object? Invoke(MethodInfo? method, object?[]? args)
+    {
+        var result = answer(method!.Name, args);
+        var type = method.ReturnType;
+        return result ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
+    }
+}
+
+internal static class Credentials
+{
+    /// <summary>Node credentials as the app's credential manager forms them: "login:shortcutId".</summary>
+    public static ICredentialManager For(string login, string password) => Fake<ICredentialManager>.Create((name, args) =>
+        name == nameof(ICredentialManager.GetNodeCredential) ? new VpnCredential { UserName = login + ":" + args![0], Password = password } : null);
 }
