@@ -4,8 +4,6 @@ using System.IO;
 using System.Threading.Tasks;
 using Infrastructure;
 using Infrastructure.Enums;
-using Infrastructure.Helpers;
-using Infrastructure.VPN;
 using System.Net.Sockets;
 using Infrastructure.Interfaces;
 using System.Reflection;
