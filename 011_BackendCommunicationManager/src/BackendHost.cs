@@ -12,6 +12,10 @@ namespace BackendCommunicationManager
         /// </summary>
         public static string host = BackendHost.prodHost;
         public static string webSiteHost = BackendHost.prodWebSiteHost;
-        public static readonly int port = 443;
+        public static int port = 443;
+        /// <summary>
+        /// PEM of the root certificates the channel trusts; null trusts the default roots.
+        /// </summary>
+        public static string rootCertificates = null;
     }
 }

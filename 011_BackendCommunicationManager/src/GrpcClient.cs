@@ -32,7 +32,7 @@ namespace BackendCommunicationManager
 
         protected void CreateChannel()
         {
-            var credentials = new SslCredentials();
+            var credentials = BackendHost.rootCertificates == null ? new SslCredentials() : new SslCredentials(BackendHost.rootCertificates);
             // Reads BackendHost.host when called, so a host change applies only to channels
             // created afterwards.
             this.channel = new Grpc.Core.Channel(BackendHost.host, BackendHost.port, credentials);
