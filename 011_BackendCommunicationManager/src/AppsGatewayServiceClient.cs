@@ -174,7 +174,7 @@ namespace BackendCommunicationManager
                     var options = new CallOptions(headers);
 
                     // Single sign-out type. The request carries only this client's refresh token.
-                    this.client.SignOut(new SignOutRequest { SignOut = SignOutRequest.Types.SignOutType.Single, RefreshToken = refreshToken }, options);
+                    this.client.SignOut(new SignOutRequest { SignOut = SignOutRequest.Types.SignOutType.Current, RefreshToken = refreshToken }, options);
                 }
             }
             catch (Exception ex)
@@ -543,30 +543,28 @@ namespace BackendCommunicationManager
                 {
                     Protocols =
                     {
-                        Protocol.Openvpn,
-                        Protocol.Ikev2,
-                        Protocol.WireGuard,
-                        Protocol.Vless,
-                        Protocol.Xray
+                        Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolOpenVpnTcp,
+                        Protocol.ProtocolIKEv2,
+                        Protocol.ProtocolWireGuard,
+                        Protocol.ProtocolHysteria2
                     }
                 },
                 VpnProtocolOptions.OpenVPN => new PickAllShortcutsV4Request.Types.Filters
-                    {Protocols = {Protocol.Openvpn, Protocol.Ikev2}},
+                    {Protocols = {Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolOpenVpnTcp, Protocol.ProtocolIKEv2}},
                 VpnProtocolOptions.VLESS => new PickAllShortcutsV4Request.Types.Filters
-                    {Protocols = {Protocol.Vless}},
+                    {Protocols = {Protocol.ProtocolHysteria2}},
                 VpnProtocolOptions.WireGuard => new PickAllShortcutsV4Request.Types.Filters
-                    {Protocols = {Protocol.WireGuard}},
+                    {Protocols = {Protocol.ProtocolWireGuard}},
                 VpnProtocolOptions.Xray => new PickAllShortcutsV4Request.Types.Filters
-                    {Protocols = {Protocol.Xray}},
+                    {Protocols = {Protocol.ProtocolHysteria2}},
                 _ => new PickAllShortcutsV4Request.Types.Filters
                 {
                     Protocols =
                     {
-                        Protocol.Openvpn,
-                        Protocol.Ikev2,
-                        Protocol.WireGuard,
-                        Protocol.Vless,
-                        Protocol.Xray
+                        Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolOpenVpnTcp,
+                        Protocol.ProtocolIKEv2,
+                        Protocol.ProtocolWireGuard,
+                        Protocol.ProtocolHysteria2
                     }
                 }
             };

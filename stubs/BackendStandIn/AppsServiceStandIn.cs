@@ -453,15 +453,15 @@ namespace BackendStandIn
                 ("nl", "Netherlands", "Amsterdam", new[] { Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolOpenVpnTcp, Protocol.ProtocolIKEv2 }),
                 ("us", "United States", "New York", new[] { Protocol.ProtocolWireGuard, Protocol.ProtocolHysteria2 })
             };
-            var group = new ShortcutsGroup { GroupId = "locations", Slug = "locations", Title = "Locations", ShortcutType = ShortcutType.ShortcutsTypeCountryPicker };
+            var group = new ShortcutsGroup { GroupId = "locations", Slug = "locations", Title = { ["en"] = "Locations" }, ShortcutType = ShortcutType.ShortcutsTypeCountryPicker };
             foreach (var (code, country, city, protocols) in locations)
             {
-                var cluster = new Cluster { Id = code + "-1", Hostname = "localhost", Location = new Location { CountryCode = code.ToUpperInvariant(), City = city } };
+                var cluster = new Cluster { Id = code + "-1", Hostname = "localhost", Location = new Location { CountryCode = code.ToUpperInvariant(), City = { ["en"] = city } } };
                 foreach (var protocol in protocols)
                 {
                     cluster.Protocols.Add(new Cluster.Types.ProtocolData { Protocol = protocol, Port = PortOf(protocol) });
                 }
-                var shortcut = new ShortcutV2 { Id = code, Slug = code, Title = country };
+                var shortcut = new ShortcutV2 { Id = code, Slug = code, Title = { ["en"] = country } };
                 shortcut.Clusters.Add(cluster);
                 group.Shortcuts.Add(shortcut);
             }

@@ -52,11 +52,11 @@ public partial class AccountViewModel : ObservableRecipient, IAccountViewModel
     }
 
     public ICommand PurchaseCommand { get; private set; }
-    public Action PurchaseAction { get; set; } = null;
+    public System.Action PurchaseAction { get; set; } = null;
 
-    public Action UpdateReferral { get; set; } = null;
+    public System.Action UpdateReferral { get; set; } = null;
 
-    public Action AccountDeleted { get; set; } = null;
+    public System.Action AccountDeleted { get; set; } = null;
 
     private bool CanExecuteAccountCommand()
     {
@@ -211,7 +211,7 @@ public partial class AccountViewModel : ObservableRecipient, IAccountViewModel
         }
         if (IsSubscription)
         {
-            if (userProfile?.Subscription?.Vendor == SubscriptionVendor.Diia)
+            if (userProfile?.Subscription?.Vendor == SubscriptionVendor.SubscriptionVendorPromocode)
                 return false;
         }
         return true;
@@ -245,8 +245,8 @@ public partial class AccountViewModel : ObservableRecipient, IAccountViewModel
 
             if (userProfile != null)
             {
-                IsGuest = userProfile.Type == AccountType.Guest;
-                IsSetapp = userProfile.Type == AccountType.Setapp;
+                IsGuest = userProfile.Type == AccountType.AccountTypeGuest;
+                IsSetapp = userProfile.Type == AccountType.AccountTypeSetapp;
                 // Email must be non-null here. Anonymous device accounts count as verified.
                 IsAnonymous = userProfile.Email.EndsWith("@anonymous.device", StringComparison.OrdinalIgnoreCase);
                 // && binds tighter than ||, so this reads as anonymous OR (email set AND
@@ -261,7 +261,7 @@ public partial class AccountViewModel : ObservableRecipient, IAccountViewModel
                     // subscription.
                     IsPurchaseInitiated = false;
                 }
-                IsExpired = userProfile.Type == AccountType.Free && userProfile.State == AccountState.Expired;
+                IsExpired = userProfile.Type == AccountType.AccountTypeFree && userProfile.State == AccountState.AccountStateExpired;
                 // Must run after IsSetapp and IsSubscription are set, because IsDiiaorIpPromo
                 // reads both.
                 ShouldShowDiiaSection = IsDiiaorIpPromo();
@@ -353,17 +353,17 @@ public partial class AccountViewModel : ObservableRecipient, IAccountViewModel
 
             switch (UserProfile.Type)
             {
-                case AccountType.Free:
+                case AccountType.AccountTypeFree:
                     return "free";
-                case AccountType.Premium:
+                case AccountType.AccountTypeSubscription:
                     return "premium";
-                case AccountType.PayAsYouGo:
+                case AccountType.AccountTypePayAsYouGo:
                     return "pay-as-you-go";
-                case AccountType.Promo:
+                case AccountType.AccountTypePromo:
                     return "premium-promo";
-                case AccountType.Setapp:
+                case AccountType.AccountTypeSetapp:
                     return "setapp";
-                case AccountType.Guest:
+                case AccountType.AccountTypeGuest:
                     return "guest";
                 // Unknown account types are reported as free.
                 default:
