@@ -523,7 +523,7 @@ namespace BackendCommunicationManager
 
         public long ShortcutsTtl { get; set; }
 
-        public async Task<List<ShortcutsGroup>> GetShortcutsV4Async(VpnProtocolOptions vpnProtocol = VpnProtocolOptions.All)
+        public async Task<List<ShortcutsGroup>> GetShortcutsV4Async(VpnProtocolOptions vpnProtocol = VpnProtocolOptions.Auto)
         {
             var token = credentialManager.GetAccessToken();
             if (string.IsNullOrEmpty(token))
@@ -539,7 +539,7 @@ namespace BackendCommunicationManager
             // OpenVPN also includes IKEv2. Any unlisted option falls back to the same set as All.
             PickAllShortcutsV4Request.Types.Filters filters = vpnProtocol switch
             {
-                VpnProtocolOptions.All => new PickAllShortcutsV4Request.Types.Filters
+                VpnProtocolOptions.Auto => new PickAllShortcutsV4Request.Types.Filters
                 {
                     Protocols =
                     {
@@ -549,11 +549,11 @@ namespace BackendCommunicationManager
                         Protocol.ProtocolHysteria2
                     }
                 },
-                VpnProtocolOptions.OpenVPN => new PickAllShortcutsV4Request.Types.Filters
+                VpnProtocolOptions.OpenVpn => new PickAllShortcutsV4Request.Types.Filters
                     {Protocols = {Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolOpenVpnTcp, Protocol.ProtocolIKEv2}},
                 VpnProtocolOptions.VLESS => new PickAllShortcutsV4Request.Types.Filters
                     {Protocols = {Protocol.ProtocolHysteria2}},
-                VpnProtocolOptions.WireGuard => new PickAllShortcutsV4Request.Types.Filters
+                VpnProtocolOptions.WireGuardUdp => new PickAllShortcutsV4Request.Types.Filters
                     {Protocols = {Protocol.ProtocolWireGuard}},
                 VpnProtocolOptions.Xray => new PickAllShortcutsV4Request.Types.Filters
                     {Protocols = {Protocol.ProtocolHysteria2}},
