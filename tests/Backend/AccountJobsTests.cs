@@ -1,3 +1,4 @@
+using Account;
 using Elrator.Apps;
 using Grpc.Core;
 using Infrastructure.Enums;
@@ -91,6 +92,33 @@ public class AccountJobsTests
         Assert.Null(device.Credentials.AccessToken);
     }
 
+    /// <summary>
+    /// AccountViewModel.FetchProfile's path; the view model itself needs the Windows App SDK
+    /// runtime (DispatcherQueue) and is not built here.
+    /// </summary>
+    [Fact]
+    public async Task ExpiredTokenIsRefreshedThenProfileFetched()
+    {
+        var device = await backend.SignedIn(BackendFixture.NewEmail());
+        var expired = device.Credentials.AccessToken;
+        backend.Server.Service.Expire(expired);
+
+        var profile = ProfileFetcher.Fetch(device.Client.GetAccessToken, device.Client.UpdateProfile, device.Client.TryRefreshToken);
+
+        Assert.NotNull(profile);
+        Assert.NotEqual(expired, device.Credentials.AccessToken);
+    }
+
+    [Fact]
+    public async Task RefusedRefreshEndsTheSession()
+    {
+        var device = await backend.SignedIn(BackendFixture.NewEmail());
+        backend.Server.Service.Expire(device.Credentials.AccessToken);
+        device.Credentials.RefreshToken = "revoked";
+
+        Assert.Throws<SessionExpiredException>(() =>
+            ProfileFetcher.Fetch(device.Client.GetAccessToken, device.Client.UpdateProfile, device.Client.TryRefreshToken));
+    }
     [Fact]
     public async Task ShortcutGroupsHoldOnlyClustersOfTheAskedProtocol()
     {
@@ -191,6 +219,7 @@ public class AccountJobsTests
         var profile = device.Client.UpdateProfile();
 
         device.Client.RenewSubscription(profile.Subscription.Id);
+        Assert.Contains("?", device.Client.GetPaymentLink());
 
         Assert.False(device.Client.UpdateProfile().Subscription.HasActiveSubscription);
         Assert.Throws<RpcException>(() => device.Client.RenewSubscription("unknown"));
