@@ -536,7 +536,7 @@ namespace BackendCommunicationManager
 	            
             Metadata headers = this.BuildHeaders(token);
             var options = new CallOptions(headers);
-            // OpenVPN also includes IKEv2. Any unlisted option falls back to the same set as All.
+            // OpenVPN also includes IKEv2. Any unlisted option falls back to the same set as Auto.
             PickAllShortcutsV4Request.Types.Filters filters = vpnProtocol switch
             {
                 VpnProtocolOptions.Auto => new PickAllShortcutsV4Request.Types.Filters
