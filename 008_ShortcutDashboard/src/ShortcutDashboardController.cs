@@ -25,7 +25,7 @@ using VpnConnectionManagerBase;
 
 namespace ShortcutDashboard
 {
-    public class ShortcutDashboardController
+    public class ShortcutDashboardController : IShortcutDashboardController
     {
         private List<ShortcutsGroup>? rawShortcutGroups;
         private readonly IHost container;
@@ -97,6 +97,10 @@ namespace ShortcutDashboard
             onErrorDisconnectTimer.Elapsed += onErrorDisconnectTimerElapsed;
         }
 
+        object IShortcutDashboardController.CurrentShortcut => CurrentShortcut;
+
+        Task IShortcutDashboardController.DeactivateShortcut(object group) => DeactivateShortcut(group as ShortcutsGroupViewModel);
+
         public ShortcutsGroupViewModel? CurrentShortcut
         {
             get
@@ -144,7 +148,7 @@ namespace ShortcutDashboard
                 {
                     // Nothing is tracked as connected: a tunnel service still
                     // present is an orphan. Report it once and sweep it.
-                    if (!orphanSweepReported && WireGuardServiceLifecycle.Default.GetState() != WireGuardServiceState.Absent)
+                    if (!orphanSweepReported && WireGuardServiceLifecycle.Default.GetState() != WireGuardServiceState.NotInstalled)
                     {
                         orphanSweepReported = true;
                         SentrySdk.CaptureMessage(
@@ -555,7 +559,7 @@ namespace ShortcutDashboard
         {
             Logger.Log("UpdateOptimalLocationShortcuts");
             var optimalLocationGroup = ShortcutGroups.First(group => group.ShortcutType == Infrastructure.Enums.ShortcutType.WorkGroup);
-            var countryGroup = ShortcutGroups.FirstOrDefault(group => group.ShortcutType == Infrastructure.Enums.ShortcutType.CountryGroup);
+            var countryGroup = ShortcutGroups.FirstOrDefault(group => group.ShortcutType == Infrastructure.Enums.ShortcutType.city);
             if (shortcutsSettings != null && optimalLocationGroup != null && countryGroup != null)
             {
                 optimalLocationGroup.Shortcuts = optimalLocationBuilder?.SetOptimalLocationShortcuts(countryGroup.Shortcuts, shortcutsSettings);
@@ -607,7 +611,7 @@ namespace ShortcutDashboard
                 Logger.Log("vpnConnectionManager status: " + status);
                 switch (status)
                 {
-                    case VpnConnectionStatus.Stopped:
+                    case VpnConnectionStatus.Disconnected:
                     case VpnConnectionStatus.Error:
                         toggleGate.MarkConnectInFlight();
                         await ActivateShortcut(group);
@@ -670,7 +674,7 @@ namespace ShortcutDashboard
                 Logger.Log("RetryConnectAfterError: vpnConnectionManager status: " + status);
                 switch (status)
                 {
-                    case VpnConnectionStatus.Stopped:
+                    case VpnConnectionStatus.Disconnected:
                     case VpnConnectionStatus.Error:
                         break;
                     case VpnConnectionStatus.Connected:
@@ -792,7 +796,7 @@ namespace ShortcutDashboard
                         Logger.Log($"[BugErr] ConnectCurrentShortcut: releasing {vpnConnectionManager.GetType().Name} stuck in Error t={Stamp()}");
                         ReleaseFailedManager();
                     }
-                    else if (status != VpnConnectionStatus.Stopped)
+                    else if (status != VpnConnectionStatus.Disconnected)
                     {
                         return;
                     }
@@ -830,7 +834,7 @@ namespace ShortcutDashboard
                     if (shortcut!.SelectedShortcut != null)
                     {
                         shortcut!.SelectedShortcut.ActivateClicked = DateTime.Now;
-                        ShortcutAnalyticsEventHelper.SendShortcutEvent(shortcut!.SelectedShortcut, ActionAnalytics.ConnectInit, null, shortcut!.Slug);
+                        ShortcutAnalyticsEventHelper.SendShortcutEvent(shortcut!.SelectedShortcut, ActionAnalytics.ConnectClicked, null, shortcut!.Slug);
                     }
                 }
 
@@ -2052,7 +2056,7 @@ namespace ShortcutDashboard
         private void LogOnVpnError(ShortcutsGroupViewModel? group, string statusLog)
         {
             var connectionTime = (long)(DateTime.Now - (group?.SelectedShortcut?.ActivateClicked ?? DateTime.Now)).TotalSeconds;
-            ShortcutAnalyticsEventHelper.SendShortcutEvent(group?.SelectedShortcut, ActionAnalytics.ConnectFailed, connectionTime, group?.Slug, statusLog);
+            ShortcutAnalyticsEventHelper.SendShortcutEvent(group?.SelectedShortcut, ActionAnalytics.ConnectionFailed, connectionTime, group?.Slug, statusLog);
             SentryReporter.ConnectionFailedReport(statusLog, group?.SelectedShortcut?.Id, group?.SelectedShortcut?.Slug, group?.SelectedShortcut?.SelectedCluster?.Id, group?.SelectedShortcut?.SelectedCluster?.CountyCode, group?.SelectedShortcut?.Title, group?.SelectedShortcut?.SelectedCluster?.Hostname, group?.SelectedShortcut?.SelectedCluster?.SelectedProtocol?.Protocol.ToString());
 
             Logger.Log("Connection errror detaild: " + statusLog + " SelectedProtocol: " + group?.SelectedShortcut?.SelectedCluster?.SelectedProtocol?.Protocol);
