@@ -577,7 +577,7 @@ namespace ShortcutDashboard
             Logger.Log($"[Bug1] ToggleShortcut enter attempt={attempt} admission={admission} depth={toggleGate.Depth} thread={Environment.CurrentManagedThreadId} epoch={connectionEpoch.Current} t={Stamp()}");
             Logger.Log("Changing city(cluster) in same group:" + nodeExpandedChanged);
 
-            if (admission == ToggleAdmission.Ignore)
+            if (admission == ToggleAdmission.Rejected)
             {
                 Logger.Log($"[Bug1] ToggleShortcut ignored attempt={attempt}: a toggle is already running t={Stamp()}");
                 return;
@@ -847,10 +847,10 @@ namespace ShortcutDashboard
                     case Protocol.Ikev2:
                         await ConnectIkev2(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings);
                         break;
-                    case Protocol.SingBox:
+                    case Protocol.Hysteria2:
                         await ConnectSingBox(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings);
                         break;
-                    case Protocol.WireguardUdp:
+                    case Protocol.WireGuard:
                         await ConnectWireguard(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings, epoch);
                         break;
                 }
