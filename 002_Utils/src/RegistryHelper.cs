@@ -98,8 +98,8 @@ namespace Utils
                                       string name, string subKey = "")
         {
             // OpenSubKey opens read-only and returns null when the key does not exist, so reading
-            // never creates keys.
-            using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(regPath + "\\" + subKey))
+            // never creates keys. Off Windows there is no CurrentUser hive: nothing is read.
+            using (RegistryKey rk = Registry.CurrentUser?.OpenSubKey(regPath + "\\" + subKey))
             {
             try
             {
@@ -272,7 +272,8 @@ namespace Utils
         /// <param name="subKey">path to subkey</param>
         public static bool CreateRegMultiStringValue(string keyName, string[] value, string subKey = "")
         {
-            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(regPath +  "\\" + subKey))
+            // Off Windows there is no CurrentUser hive and nothing is written.
+            using (RegistryKey rk = Registry.CurrentUser?.CreateSubKey(regPath +  "\\" + subKey))
             {
                 rk?.SetValue(keyName, value, RegistryValueKind.MultiString);
             }

@@ -840,17 +840,17 @@ namespace ShortcutDashboard
                 var isEnancersEnabled = shortcut?.ShortcutType != Infrastructure.Enums.ShortcutType.OwnConfigGroup && accountViewModel.IsSubscription && (enhancersHelper.IsAdBlockEnabled || enhancersHelper.IsSecurityEnabled || enhancersHelper.IsKidsModeEnabled);
                 switch (shortcut!.SelectedShortcut.SelectedCluster.SelectedProtocol.Protocol)
                 {
-                    case Protocol.OpenVpnUdp:
-                    case Protocol.OpenVpnTcp:
+                    case Protocol.ProtocolOpenVpnUdp:
+                    case Protocol.ProtocolOpenVpnTcp:
                         await ConnectOpenVpn(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings);
                         break;
-                    case Protocol.Ikev2:
+                    case Protocol.ProtocolIKEv2:
                         await ConnectIkev2(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings);
                         break;
-                    case Protocol.Hysteria2:
+                    case Protocol.ProtocolHysteria2:
                         await ConnectSingBox(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings);
                         break;
-                    case Protocol.WireGuard:
+                    case Protocol.ProtocolWireGuard:
                         await ConnectWireguard(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings, epoch);
                         break;
                 }

@@ -14,27 +14,27 @@ public static class ClusterFilters
     /// </summary>
     private static readonly Protocol[] SupportedProtocols =
     {
-        Protocol.OpenVpnUdp,
-        Protocol.OpenVpnTcp,
-        Protocol.Ikev2,
-        Protocol.WireGuard,
-        Protocol.Hysteria2,
+        Protocol.ProtocolOpenVpnUdp,
+        Protocol.ProtocolOpenVpnTcp,
+        Protocol.ProtocolIKEv2,
+        Protocol.ProtocolWireGuard,
+        Protocol.ProtocolHysteria2,
     };
 
     public static readonly Func<Cluster, bool> SupportedNodesPredicate =
         cluster => cluster.Protocols.Any(p => SupportedProtocols.Contains(p.Protocol));
 
     public static readonly Func<Cluster, bool> PreferredOvpnPredicate =
-        cluster => cluster.Protocols.Any(p => p.Protocol == Protocol.OpenVpnUdp || p.Protocol == Protocol.OpenVpnTcp);
+        cluster => cluster.Protocols.Any(p => p.Protocol == Protocol.ProtocolOpenVpnUdp || p.Protocol == Protocol.ProtocolOpenVpnTcp);
 
     public static readonly Func<Cluster, bool> PreferredIkev2Predicate =
-        cluster => cluster.Protocols.Any(p => p.Protocol == Protocol.Ikev2);
+        cluster => cluster.Protocols.Any(p => p.Protocol == Protocol.ProtocolIKEv2);
 
     public static readonly Func<Cluster, bool> PreferredHysteria2Predicate =
-        cluster => cluster.Protocols.Any(p => p.Protocol == Protocol.Hysteria2);
+        cluster => cluster.Protocols.Any(p => p.Protocol == Protocol.ProtocolHysteria2);
 
     public static readonly Func<Cluster, bool> PreferredWireguardPredicate =
-        cluster => cluster.Protocols.Any(p => p.Protocol == Protocol.WireGuard);
+        cluster => cluster.Protocols.Any(p => p.Protocol == Protocol.ProtocolWireGuard);
 
     /// <summary>
     /// The filter of the protocol chosen in the settings; shared by every group.
