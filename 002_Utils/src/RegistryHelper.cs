@@ -142,8 +142,8 @@ namespace Utils
         public static bool CreateRegStringValue(string keyName, string value, string subKey = "")
         {
             // CreateSubKey opens or creates the key, so writing to a new subkey works without a
-            // prior setup step.
-            using(RegistryKey rk = Registry.CurrentUser.CreateSubKey(regPath + "\\" + subKey))
+            // prior setup step. Off Windows there is no CurrentUser hive and nothing is written.
+            using(RegistryKey rk = Registry.CurrentUser?.CreateSubKey(regPath + "\\" + subKey))
             {
                 rk?.SetValue(keyName, value, RegistryValueKind.String);
             }
