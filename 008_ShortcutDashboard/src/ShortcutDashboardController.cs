@@ -50,7 +50,7 @@ namespace ShortcutDashboard
         private readonly ReconnectBudget reconnectBudget = new();
         private readonly ToggleGate toggleGate = new();
         private readonly ConnectionEpoch connectionEpoch = new();
-        public Action? ErrorShow;
+        public System.Action? ErrorShow;
         private Account.ViewModel.AccountViewModel accountViewModel;
 
         private readonly DispatcherQueue dispatcherQueue;

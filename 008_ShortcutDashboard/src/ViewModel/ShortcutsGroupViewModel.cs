@@ -886,7 +886,7 @@ namespace ShortcutDashboard.ViewModel
 
         public bool IsLockedGroup => this.hasLocked && !this.AccountViewModel.IsSubscription;
 
-        public Action NavigateThrough { get; set; }
+        public System.Action NavigateThrough { get; set; }
 
         public string Title
         {
