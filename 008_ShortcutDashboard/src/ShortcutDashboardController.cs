@@ -25,7 +25,7 @@ using VpnConnectionManagerBase;
 
 namespace ShortcutDashboard
 {
-    public class ShortcutDashboardController
+    public class ShortcutDashboardController : IShortcutDashboardController
     {
         private List<ShortcutsGroup>? rawShortcutGroups;
         private readonly IHost container;
@@ -96,6 +96,10 @@ namespace ShortcutDashboard
             onErrorDisconnectTimer = new System.Timers.Timer(30 * 1000);
             onErrorDisconnectTimer.Elapsed += onErrorDisconnectTimerElapsed;
         }
+
+        object IShortcutDashboardController.CurrentShortcut => CurrentShortcut;
+
+        Task IShortcutDashboardController.DeactivateShortcut(object group) => DeactivateShortcut(group as ShortcutsGroupViewModel);
 
         public ShortcutsGroupViewModel? CurrentShortcut
         {
@@ -180,7 +184,7 @@ namespace ShortcutDashboard
                 }
 
                 // WireGuard connection exists - restore it
-                var credentialManager = DependencyInjectionExtensions.Resolve<ICredentialManager>(container);
+                var credentialManager = HostExtensions.Resolve<ICredentialManager>(container);
                 vpnConnectionManager = new WireguardVpnConnectionManager(credentialManager);
 
                 // Take the adopted service over so it does not start again on
@@ -555,7 +559,7 @@ namespace ShortcutDashboard
         {
             Logger.Log("UpdateOptimalLocationShortcuts");
             var optimalLocationGroup = ShortcutGroups.First(group => group.ShortcutType == Infrastructure.Enums.ShortcutType.WorkGroup);
-            var countryGroup = ShortcutGroups.FirstOrDefault(group => group.ShortcutType == Infrastructure.Enums.ShortcutType.CountryGroup);
+            var countryGroup = ShortcutGroups.FirstOrDefault(group => group.ShortcutType == Infrastructure.Enums.ShortcutType.city);
             if (shortcutsSettings != null && optimalLocationGroup != null && countryGroup != null)
             {
                 optimalLocationGroup.Shortcuts = optimalLocationBuilder?.SetOptimalLocationShortcuts(countryGroup.Shortcuts, shortcutsSettings);
@@ -2062,7 +2066,7 @@ namespace ShortcutDashboard
         {
             var connectedInfoPanelViewModel = container.Resolve<IConnectionInfoPanelViewModel>();
             connectedInfoPanelViewModel.ConnectedShortcutTitle = connectedShortcut?.SelectedShortcut?.Title;
-            connectedInfoPanelViewModel.ConnectedShortcutType = connectedShortcut?.ShortcutType ?? ShortcutType.WorkGroup;
+            connectedInfoPanelViewModel.ConnectedShortcutType = connectedShortcut?.ShortcutType ?? Infrastructure.Enums.ShortcutType.WorkGroup;
             connectedInfoPanelViewModel.ConnectedShortcutProtocolDebug = connectedShortcut != null
                 ? connectedShortcut!.SelectedShortcut?.SelectedCluster?.SelectedProtocol?.Protocol.ToString()
                 : string.Empty;

@@ -26,6 +26,7 @@ namespace ShortcutDashboard.ViewModel
     using Sentry;
     using ShortcutHelpers;
     using Utils;
+    using ShortcutType = Infrastructure.Enums.ShortcutType;
 
     public class ShortcutsGroupViewModel : ObservableRecipient
     {
@@ -107,7 +108,7 @@ namespace ShortcutDashboard.ViewModel
         {
             this.protocolPriorities = protocolPriorities ?? ProtocolPrioritySettings.CreateDefault();
             this.Id = group.GroupId;
-            this.ShortcutType = group.ShortcutType;
+            this.ShortcutType = (ShortcutType)group.ShortcutType;
             this.ToggleShortcut = toggleShortcut;
             this.SetShortcuts(group, vpnProtocol);
             this.SetCopy(group);
@@ -172,9 +173,9 @@ namespace ShortcutDashboard.ViewModel
 
         public async Task InitPings(PingFinishedDelegate pingFinished = null)
         {
-            // Only the Favourites group pings its servers. Every other group returns before any
+            // Only the country picker (city) group pings its servers. Every other group returns before any
             // handler is attached or any work starts.
-            if (this.ShortcutType != ShortcutType.Favourites)
+            if (this.ShortcutType != ShortcutType.city)
             {
                 return;
             }
@@ -343,19 +344,19 @@ namespace ShortcutDashboard.ViewModel
             // Set the preferred protocol predicate based on the VPN protocol option
             switch (vpnProtocol)
             {
-                case VpnProtocolOptions.Smart: // any protocol
+                case VpnProtocolOptions.Auto: // any protocol
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.SupportedNodesPredicate;
                     break;
                 case VpnProtocolOptions.OpenVpn:
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.PreferredOvpnPredicate;
                     break;
-                case VpnProtocolOptions.Ikev2:
+                case VpnProtocolOptions.IkeV2:
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.PreferredIkev2Predicate;
                     break;
-                case VpnProtocolOptions.Hysteria2:
+                case VpnProtocolOptions.SingBoxTcp:
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.PreferredHysteria2Predicate;
                     break;
-                case VpnProtocolOptions.Wireguard:
+                case VpnProtocolOptions.WireGuardUdp:
                     ClusterFilters.PreferredProtocolPredicate = ClusterFilters.PreferredWireguardPredicate;
                     break;
                 default:
@@ -381,7 +382,7 @@ namespace ShortcutDashboard.ViewModel
                     }
                 })
                 .Where(viewModel => viewModel is not null) // Filter out null entries
-                .OrderBy(shortcut => this.ShortcutType != ShortcutType.Favourites ? null : shortcut.Title); // Order the shortcuts by title
+                .OrderBy(shortcut => this.ShortcutType != ShortcutType.city ? null : shortcut.Title); // Order the shortcuts by title
 
             // Update the shortcuts collection
             this.Shortcuts = new ObservableCollection<ShortcutViewModel>(parsedShortcuts);
@@ -543,9 +544,9 @@ namespace ShortcutDashboard.ViewModel
             this.SelectedShortcut = shortcut;
             _ = this.ConnectSelectedShortcut(picker: true);
 
-            if (this.ShortcutType == ShortcutType.Favourites)
+            if (this.ShortcutType == ShortcutType.city)
             {
-                // Only Favourites keeps a recents list. Each pick is moved into recents and then
+                // Only the country picker keeps a recents list. Each pick is moved into recents and then
                 // saved.
                 this.AddRecent(this.SelectedShortcut);
                 this.StoreRecents();
