@@ -173,8 +173,8 @@ namespace ShortcutDashboard.ViewModel
 
         public async Task InitPings(PingFinishedDelegate pingFinished = null)
         {
-            // Only the country picker (city) group pings its servers. Every other group returns before any
-            // handler is attached or any work starts.
+            // Only the country picker (city) group pings its servers. Every other group returns
+            // before any handler is attached or any work starts.
             if (this.ShortcutType != ShortcutType.city)
             {
                 return;
@@ -546,8 +546,8 @@ namespace ShortcutDashboard.ViewModel
 
             if (this.ShortcutType == ShortcutType.city)
             {
-                // Only the country picker keeps a recents list. Each pick is moved into recents and then
-                // saved.
+                // Only the country picker keeps a recents list. Each pick is moved into recents and
+                // then saved.
                 this.AddRecent(this.SelectedShortcut);
                 this.StoreRecents();
             }
