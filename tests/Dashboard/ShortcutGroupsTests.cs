@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using Account.ViewModel;
+using Google.Protobuf;
 using Elrator.Apps;
 using Infrastructure;
 using Infrastructure.Enums;
@@ -51,10 +52,10 @@ public class ShortcutGroupsTests
     {
         var group = new ShortcutsGroup { GroupId = "countries", Slug = "countries", ShortcutType = Elrator.Apps.ShortcutType.ShortcutsTypeCountryPicker };
         group.Title.Add("en", "Countries");
-        group.Shortcuts.Add(NewShortcut("de", "Germany", ShortcutAccess.ShortcutsAccessFree, "Fast #streaming",
+        group.Shortcuts.Add(NewShortcut("de", "Germany", ShortcutAccess.ShortcutsAccessFree, "Fast #TopPrivacy",
             NewCluster("de-ber", "DE", "Berlin", Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolHysteria2, Protocol.ProtocolWireGuard),
             NewCluster("de-fra", "DE", "Frankfurt", Protocol.ProtocolWireGuard)));
-        group.Shortcuts.Add(NewShortcut("us", "United States", ShortcutAccess.ShortcutsAccessPremium, "#streaming",
+        group.Shortcuts.Add(NewShortcut("us", "United States", ShortcutAccess.ShortcutsAccessPremium, "#topprivacy",
             NewCluster("us-ny", "US", "New York", Protocol.ProtocolWireGuard)));
         group.Shortcuts.Add(NewShortcut("fr", "France", ShortcutAccess.ShortcutsAccessFree, "",
             NewCluster("fr-par", "FR", "Paris", Protocol.ProtocolIKEv2)));
@@ -68,7 +69,7 @@ public class ShortcutGroupsTests
         return PickAllShortcutsV4Response.Parser.ParseFrom(response.ToByteArray()).ShortcutGroups.Single();
     }
 
-    private ShortcutsGroupViewModel BuildGroup(VpnProtocolOptions protocol = VpnProtocolOptions.Smart)
+    private ShortcutsGroupViewModel BuildGroup(VpnProtocolOptions protocol = VpnProtocolOptions.Auto)
     {
         var priorities = new ProtocolPrioritySettings { Protocols = new List<string> { "ProtocolWireGuard", "ProtocolOpenVpnUdp" } };
         return new ShortcutsGroupViewModel(CountriesResponse(), host, (group, picker) =>
@@ -113,7 +114,7 @@ public class ShortcutGroupsTests
     [Fact]
     public void Groups_KeepOnlyClustersOfTheChosenProtocol()
     {
-        var group = BuildGroup(VpnProtocolOptions.Wireguard);
+        var group = BuildGroup(VpnProtocolOptions.WireGuardUdp);
 
         Assert.Equal(new[] { "de", "us" }, group.Shortcuts.Select(s => s.Id).OrderBy(id => id));
         Assert.All(group.Shortcuts.SelectMany(s => s.Clusters), c => Assert.Contains(c.Protocols, p => p.Protocol == Protocol.ProtocolWireGuard));
@@ -138,9 +139,26 @@ public class ShortcutGroupsTests
         // By ping, the unmeasured last.
         Assert.Equal(new[] { "us", "de", "fr" }, group.ShortcutsToShow.Select(s => s.Id));
 
-        var streaming = group.AvailableHashtags.Single();
-        Assert.Equal(Hashtag.Streaming, streaming.HashtagData);
-        streaming.IsChecked = true;
+        var privacy = group.AvailableHashtags.Single();
+        Assert.Equal(Hashtag.TopPrivacy, privacy.HashtagData);
+        privacy.IsChecked = true;
         Assert.Equal(new[] { "us", "de" }, group.SearchResult.Select(s => s.Id));
+    }
+
+    [Fact]
+    public void Recents_KeepTheLastTwoPicks_NewestFirst()
+    {
+        var group = BuildGroup();
+        account.IsSubscription = true;
+
+        foreach (var id in new[] { "de", "fr", "us", "fr" })
+        {
+            Get(group, id).SelectAndConnectCommand.Execute(null);
+        }
+
+        // A pick already in recents moves to the front; the one pushed out returns to the list.
+        Assert.Equal(new[] { "fr", "us" }, group.RecentShortcuts.Select(s => s.Id));
+        Assert.Equal(new[] { "de" }, group.Shortcuts.Select(s => s.Id));
+        Assert.False(group.RecentsEmpty);
     }
 }
