@@ -1,3 +1,4 @@
+using Infrastructure.Enums;
 using ShortcutDashboard;
 using Xunit;
 
@@ -83,5 +84,22 @@ public class ConnectRulesTests
         var next = epoch.BeginConnect();
         Assert.True(epoch.IsCurrent(next));
         Assert.False(epoch.IsDisconnectRequested);
+    }
+
+    [Fact]
+    public void GroupResync_PrefersThePreviousTypeThenAGroupHoldingTheCluster()
+    {
+        // (type, holds the connected cluster)
+        var groups = new[] { Tuple.Create(ShortcutType.tv, false), Tuple.Create(ShortcutType.city, true), Tuple.Create(ShortcutType.WorkGroup, false), Tuple.Create(ShortcutType.WorkGroup, true) };
+
+        Tuple<ShortcutType, bool> Pick(ShortcutType? previous, IEnumerable<Tuple<ShortcutType, bool>> from) =>
+            ShortcutGroupResync.PickGroup(from, g => g.Item1, previous, g => g.Item2);
+
+        Assert.Same(groups[3], Pick(ShortcutType.WorkGroup, groups));
+        // A group of the previous type wins even without the cluster.
+        Assert.Same(groups[0], Pick(ShortcutType.tv, groups));
+        Assert.Same(groups[1], Pick(ShortcutType.OptimalLocation, groups));
+        Assert.Same(groups[1], Pick(null, groups));
+        Assert.Null(Pick(null, new[] { groups[0], null }));
     }
 }
