@@ -148,7 +148,7 @@ namespace ShortcutDashboard
                 {
                     // Nothing is tracked as connected: a tunnel service still
                     // present is an orphan. Report it once and sweep it.
-                    if (!orphanSweepReported && WireGuardServiceLifecycle.Default.GetState() != WireGuardServiceState.Absent)
+                    if (!orphanSweepReported && WireGuardServiceLifecycle.Default.GetState() != WireGuardServiceState.NotInstalled)
                     {
                         orphanSweepReported = true;
                         SentrySdk.CaptureMessage(
@@ -611,7 +611,7 @@ namespace ShortcutDashboard
                 Logger.Log("vpnConnectionManager status: " + status);
                 switch (status)
                 {
-                    case VpnConnectionStatus.Stopped:
+                    case VpnConnectionStatus.Disconnected:
                     case VpnConnectionStatus.Error:
                         toggleGate.MarkConnectInFlight();
                         await ActivateShortcut(group);
@@ -674,7 +674,7 @@ namespace ShortcutDashboard
                 Logger.Log("RetryConnectAfterError: vpnConnectionManager status: " + status);
                 switch (status)
                 {
-                    case VpnConnectionStatus.Stopped:
+                    case VpnConnectionStatus.Disconnected:
                     case VpnConnectionStatus.Error:
                         break;
                     case VpnConnectionStatus.Connected:
@@ -796,7 +796,7 @@ namespace ShortcutDashboard
                         Logger.Log($"[BugErr] ConnectCurrentShortcut: releasing {vpnConnectionManager.GetType().Name} stuck in Error t={Stamp()}");
                         ReleaseFailedManager();
                     }
-                    else if (status != VpnConnectionStatus.Stopped)
+                    else if (status != VpnConnectionStatus.Disconnected)
                     {
                         return;
                     }
@@ -834,7 +834,7 @@ namespace ShortcutDashboard
                     if (shortcut!.SelectedShortcut != null)
                     {
                         shortcut!.SelectedShortcut.ActivateClicked = DateTime.Now;
-                        ShortcutAnalyticsEventHelper.SendShortcutEvent(shortcut!.SelectedShortcut, ActionAnalytics.ConnectInit, null, shortcut!.Slug);
+                        ShortcutAnalyticsEventHelper.SendShortcutEvent(shortcut!.SelectedShortcut, ActionAnalytics.ConnectClicked, null, shortcut!.Slug);
                     }
                 }
 
@@ -2056,7 +2056,7 @@ namespace ShortcutDashboard
         private void LogOnVpnError(ShortcutsGroupViewModel? group, string statusLog)
         {
             var connectionTime = (long)(DateTime.Now - (group?.SelectedShortcut?.ActivateClicked ?? DateTime.Now)).TotalSeconds;
-            ShortcutAnalyticsEventHelper.SendShortcutEvent(group?.SelectedShortcut, ActionAnalytics.ConnectFailed, connectionTime, group?.Slug, statusLog);
+            ShortcutAnalyticsEventHelper.SendShortcutEvent(group?.SelectedShortcut, ActionAnalytics.ConnectionFailed, connectionTime, group?.Slug, statusLog);
             SentryReporter.ConnectionFailedReport(statusLog, group?.SelectedShortcut?.Id, group?.SelectedShortcut?.Slug, group?.SelectedShortcut?.SelectedCluster?.Id, group?.SelectedShortcut?.SelectedCluster?.CountyCode, group?.SelectedShortcut?.Title, group?.SelectedShortcut?.SelectedCluster?.Hostname, group?.SelectedShortcut?.SelectedCluster?.SelectedProtocol?.Protocol.ToString());
 
             Logger.Log("Connection errror detaild: " + statusLog + " SelectedProtocol: " + group?.SelectedShortcut?.SelectedCluster?.SelectedProtocol?.Protocol);
