@@ -124,7 +124,7 @@ namespace ShortcutDashboard.ViewModel
         {
             this.Title = "OptimalLocation";
             this.Description = this.Title;
-            this.ShortcutType = ShortcutType.OptimalLocation;
+            this.ShortcutType = ShortcutType.WorkGroup;
             this.ToggleShortcut = toggleShortcut;
             this.Id = "OPTIMAL_LOCATION_ID";
         }
