@@ -27,6 +27,8 @@ public class ShortcutGroupsTests
         // The view model's constructor takes the UI thread's dispatcher, which isn't there in a
         // test: an unpaid account is its state before any profile arrives.
         account = (AccountViewModel)RuntimeHelpers.GetUninitializedObject(typeof(AccountViewModel));
+        // On Windows the store is the user's registry: no recents of an earlier run.
+        ShortcutsStoreLocal.StoreShortcutsIds(Array.Empty<string>());
         host = new HostBuilder().ConfigureServices(services => services.AddSingleton<IAccountViewModel>(account)).Build();
     }
 
