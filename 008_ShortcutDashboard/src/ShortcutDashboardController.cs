@@ -10,8 +10,8 @@ using Microsoft.UI.Xaml;
 using Polly;
 using Sentry;
 using ShortcutDashboard.ViewModel;
-using ShortcutDashboardCore;
 using ShortcutHelpers;
+using ShortcutHelpers.IssueReport;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -50,7 +50,7 @@ namespace ShortcutDashboard
         private readonly ReconnectBudget reconnectBudget = new();
         private readonly ToggleGate toggleGate = new();
         private readonly ConnectionEpoch connectionEpoch = new();
-        public Action? ErrorShow;
+        public System.Action? ErrorShow;
         private Account.ViewModel.AccountViewModel accountViewModel;
 
         private readonly DispatcherQueue dispatcherQueue;
@@ -184,7 +184,7 @@ namespace ShortcutDashboard
                 }
 
                 // WireGuard connection exists - restore it
-                var credentialManager = DependencyInjectionExtensions.Resolve<ICredentialManager>(container);
+                var credentialManager = HostExtensions.Resolve<ICredentialManager>(container);
                 vpnConnectionManager = new WireguardVpnConnectionManager(credentialManager);
 
                 // Take the adopted service over so it does not start again on
@@ -581,7 +581,7 @@ namespace ShortcutDashboard
             Logger.Log($"[Bug1] ToggleShortcut enter attempt={attempt} admission={admission} depth={toggleGate.Depth} thread={Environment.CurrentManagedThreadId} epoch={connectionEpoch.Current} t={Stamp()}");
             Logger.Log("Changing city(cluster) in same group:" + nodeExpandedChanged);
 
-            if (admission == ToggleAdmission.Ignore)
+            if (admission == ToggleAdmission.Rejected)
             {
                 Logger.Log($"[Bug1] ToggleShortcut ignored attempt={attempt}: a toggle is already running t={Stamp()}");
                 return;
@@ -844,17 +844,17 @@ namespace ShortcutDashboard
                 var isEnancersEnabled = shortcut?.ShortcutType != Infrastructure.Enums.ShortcutType.OwnConfigGroup && accountViewModel.IsSubscription && (enhancersHelper.IsAdBlockEnabled || enhancersHelper.IsSecurityEnabled || enhancersHelper.IsKidsModeEnabled);
                 switch (shortcut!.SelectedShortcut.SelectedCluster.SelectedProtocol.Protocol)
                 {
-                    case Protocol.OpenVpnUdp:
-                    case Protocol.OpenVpnTcp:
+                    case Protocol.ProtocolOpenVpnUdp:
+                    case Protocol.ProtocolOpenVpnTcp:
                         await ConnectOpenVpn(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings);
                         break;
-                    case Protocol.Ikev2:
+                    case Protocol.ProtocolIKEv2:
                         await ConnectIkev2(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings);
                         break;
-                    case Protocol.SingBox:
+                    case Protocol.ProtocolHysteria2:
                         await ConnectSingBox(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings);
                         break;
-                    case Protocol.WireguardUdp:
+                    case Protocol.ProtocolWireGuard:
                         await ConnectWireguard(shortcut, isEnancersEnabled, enhancersHelper.DnsSettings, epoch);
                         break;
                 }
@@ -2066,7 +2066,7 @@ namespace ShortcutDashboard
         {
             var connectedInfoPanelViewModel = container.Resolve<IConnectionInfoPanelViewModel>();
             connectedInfoPanelViewModel.ConnectedShortcutTitle = connectedShortcut?.SelectedShortcut?.Title;
-            connectedInfoPanelViewModel.ConnectedShortcutType = connectedShortcut?.ShortcutType ?? ShortcutType.WorkGroup;
+            connectedInfoPanelViewModel.ConnectedShortcutType = connectedShortcut?.ShortcutType ?? Infrastructure.Enums.ShortcutType.WorkGroup;
             connectedInfoPanelViewModel.ConnectedShortcutProtocolDebug = connectedShortcut != null
                 ? connectedShortcut!.SelectedShortcut?.SelectedCluster?.SelectedProtocol?.Protocol.ToString()
                 : string.Empty;
