@@ -57,23 +57,23 @@ namespace Miranda2.Controls
 
         // Using a DependencyProperty as the backing store for Icon.  This enables animation, styling, binding, etc...
         public static readonly DependencyProperty IconProperty =
-            DependencyProperty.Register("Icon", typeof(ImageSource), typeof(CountryTile), new PropertyMetadata(null));
+            DependencyProperty.Register("Icon", typeof(ImageSource), typeof(StreamingTile), new PropertyMetadata(null));
 
         // Using a DependencyProperty as the backing store for IsConnected.  This enables animation, styling, binding, etc...
         public static readonly DependencyProperty IsConnectedProperty =
-            DependencyProperty.Register("IsConnected", typeof(bool), typeof(CountryTile), new PropertyMetadata(false));
+            DependencyProperty.Register("IsConnected", typeof(bool), typeof(StreamingTile), new PropertyMetadata(false));
 
         // Using a DependencyProperty as the backing store for IsConnecting.  This enables animation, styling, binding, etc...
         public static readonly DependencyProperty IsConnectingProperty =
-            DependencyProperty.Register("IsConnecting", typeof(bool), typeof(CountryTile), new PropertyMetadata(false));
+            DependencyProperty.Register("IsConnecting", typeof(bool), typeof(StreamingTile), new PropertyMetadata(false));
 
         // Using a DependencyProperty as the backing store for IsLocked.  This enables animation, styling, binding, etc...
         public static readonly DependencyProperty IsLockedProperty =
-            DependencyProperty.Register("IsLocked", typeof(bool), typeof(CountryTile), new PropertyMetadata(false));
+            DependencyProperty.Register("IsLocked", typeof(bool), typeof(StreamingTile), new PropertyMetadata(false));
 
         // Using a DependencyProperty as the backing store for Title.  This enables animation, styling, binding, etc...
         public static readonly DependencyProperty TitleProperty =
-            DependencyProperty.Register("Title", typeof(string), typeof(CountryTile), new PropertyMetadata(string.Empty));
+            DependencyProperty.Register("Title", typeof(string), typeof(StreamingTile), new PropertyMetadata(string.Empty));
 
         public StreamingTile()
         {

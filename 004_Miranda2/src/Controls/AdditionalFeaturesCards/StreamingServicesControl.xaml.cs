@@ -1,0 +1,14 @@
+using Microsoft.UI.Xaml.Controls;
+
+namespace Miranda2.Controls.AdditionalFeaturesCards;
+
+public sealed partial class StreamingServicesControl : UserControl
+{
+    /// <summary>
+    /// Card content with an empty layout; the card's title, text and button carry the feature.
+    /// </summary>
+    public StreamingServicesControl()
+    {
+        InitializeComponent();
+    }
+}
