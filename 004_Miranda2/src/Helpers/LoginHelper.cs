@@ -2,7 +2,6 @@ using Account;
 using BackendCommunicationManager;
 using Grpc.Core;
 using Infrastructure.Interfaces;
-using ProtobufContracts.General;
 using Utils;
 
 namespace Miranda2.Helpers

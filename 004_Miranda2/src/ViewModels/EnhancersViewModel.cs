@@ -8,7 +8,6 @@ using CommunityToolkit.Mvvm.Input;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Miranda2.Contracts.ViewModels;
-using Miranda2.Properties;
 using ShortcutDashboard;
 using Logger = Analytics.Logger.Logger;
 

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using Account;
 using Account.ViewModel;
 using Analytics;
-using ElraTorConfiguration;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Infrastructure;

@@ -22,7 +22,6 @@ using Miranda2.Views;
 using Miranda2.Views.AlertViews;
 using Miranda2.Views.LoginViews;
 using Utils;
-using static Miranda2.Core.Helpers.ActivationViewModelHelper;
 using InterfaceTransport = Infrastructure.Enums.InterfaceTransport;
 using StringExtensions = Utils.StringExtensions;
 

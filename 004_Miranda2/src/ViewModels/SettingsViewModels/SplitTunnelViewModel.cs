@@ -7,7 +7,6 @@ using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Microsoft.UI.Dispatching;
 using Miranda2.ParamTypes;
-using Miranda2.Properties;
 using Miranda2.ViewModels.CountryViewModels;
 using Miranda2.Views.AlertViews;
 using Miranda2.Views.Pages;

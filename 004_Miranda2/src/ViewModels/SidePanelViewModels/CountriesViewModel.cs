@@ -5,7 +5,6 @@ using CommunityToolkit.Mvvm.Input;
 using Infrastructure.Interfaces;
 using Microsoft.Extensions.Hosting;
 using Miranda2.Contracts.ViewModels;
-using Mrd.VpnAdapter;
 
 namespace Miranda2.ViewModels.SidePanelViewModels;
 
