@@ -55,7 +55,6 @@ using NetWfpProvider;
 using Sentry;
 using ShortcutDashboard;
 using ShortcutHelpers.IssueReport;
-using SingBoxVpnConnectionManager;
 using SingleInstanceService;
 using static Singleinstance.SingleInstance;
 using System.Text.Json;
@@ -64,6 +63,8 @@ using Utils;
 using WinRT.Interop;
 using WinUIEx;
 using Application = Microsoft.UI.Xaml.Application;
+using Action = System.Action;
+using ElraTor.External.Locale;
 using Microsoft.Win32;
 
 namespace Miranda2;

@@ -4,6 +4,7 @@ using Microsoft.Windows.AppNotifications;
 using Microsoft.Windows.AppNotifications.Builder;
 using Miranda2.Contracts.Services;
 using System.Web;
+using WinUIEx;
 
 namespace Miranda2.Notifications;
 
