@@ -9,7 +9,7 @@ using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Miranda2.Contracts.ViewModels;
 using ShortcutDashboard;
-using Logger = Analytics.Logger.Logger;
+using Logger = Utils.Logger;
 
 namespace Miranda2.ViewModels;
 
