@@ -10,8 +10,8 @@ using Microsoft.UI.Xaml;
 using Polly;
 using Sentry;
 using ShortcutDashboard.ViewModel;
-using ShortcutDashboardCore;
 using ShortcutHelpers;
+using ShortcutHelpers.IssueReport;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -184,7 +184,7 @@ namespace ShortcutDashboard
                 }
 
                 // WireGuard connection exists - restore it
-                var credentialManager = DependencyInjectionExtensions.Resolve<ICredentialManager>(container);
+                var credentialManager = HostExtensions.Resolve<ICredentialManager>(container);
                 vpnConnectionManager = new WireguardVpnConnectionManager(credentialManager);
 
                 // Take the adopted service over so it does not start again on
@@ -2066,7 +2066,7 @@ namespace ShortcutDashboard
         {
             var connectedInfoPanelViewModel = container.Resolve<IConnectionInfoPanelViewModel>();
             connectedInfoPanelViewModel.ConnectedShortcutTitle = connectedShortcut?.SelectedShortcut?.Title;
-            connectedInfoPanelViewModel.ConnectedShortcutType = connectedShortcut?.ShortcutType ?? ShortcutType.WorkGroup;
+            connectedInfoPanelViewModel.ConnectedShortcutType = connectedShortcut?.ShortcutType ?? Infrastructure.Enums.ShortcutType.WorkGroup;
             connectedInfoPanelViewModel.ConnectedShortcutProtocolDebug = connectedShortcut != null
                 ? connectedShortcut!.SelectedShortcut?.SelectedCluster?.SelectedProtocol?.Protocol.ToString()
                 : string.Empty;
