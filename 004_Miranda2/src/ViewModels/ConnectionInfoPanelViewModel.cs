@@ -20,6 +20,7 @@ using System.Windows.Input;
 using Microsoft.Extensions.Hosting;
 using Utils;
 using Timer = System.Timers.Timer;
+using ShortcutType = Infrastructure.Enums.ShortcutType;
 
 namespace Miranda2.ViewModels;
 

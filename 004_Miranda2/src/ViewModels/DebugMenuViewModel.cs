@@ -22,7 +22,6 @@ using Microsoft.UI.Xaml.Media.Imaging;
 using Miranda2.Views;
 using Miranda2.Views.AlertViews;
 using Miranda2.Views.SettingsViews;
-using Miranda2.ViewModels.AlertViewModels;
 using ShortcutDashboard;
 using ShortcutDashboard.ViewModel;
 using Utils;

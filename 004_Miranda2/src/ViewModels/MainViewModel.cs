@@ -15,7 +15,6 @@ using Infrastructure.Tools;
 using Miranda2.Contracts.ViewModels;
 using Microsoft.Extensions.Hosting;
 using Miranda2.ViewModels.SidePanelViewModels;
-using Miranda2.Views.SidePanelViews;
 using ShortcutDashboard;
 using ShortcutDashboard.ViewModel;
 using ShortcutHelpers;
@@ -24,6 +23,7 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Elrator.Apps;
+using ShortcutType = Infrastructure.Enums.ShortcutType;
 
 namespace Miranda2.ViewModels;
 

@@ -4,7 +4,6 @@ using System.Text.Json;
 using Windows.Foundation;
 using Windows.Storage.Pickers;
 using Infrastructure.Enums;
-using Miranda2.Services.Navigation;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;

@@ -1,10 +1,13 @@
 using Analytics;
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
 using Grpc.Core;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Miranda2.Contracts.ViewModels;
 using Miranda2.Helpers;
 using System.Diagnostics;
+using System.Windows.Input;
 using Utils;
 
 namespace Miranda2.ViewModels.LoginViewModels

@@ -6,10 +6,6 @@ using CommunityToolkit.Mvvm.Input;
 using Grpc.Core;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
-using Infrastructure.Models;
-using Infrastructure.Models.Feature;
-using Infrastructure.Models.NetClientAssemblies;
-using Infrastructure.Models.ServicesModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
@@ -22,7 +18,6 @@ using Miranda2.Views;
 using Miranda2.Views.AlertViews;
 using Miranda2.Views.LoginViews;
 using Utils;
-using InterfaceTransport = Infrastructure.Enums.InterfaceTransport;
 using StringExtensions = Utils.StringExtensions;
 
 namespace Miranda2.ViewModels.LoginViewModels;

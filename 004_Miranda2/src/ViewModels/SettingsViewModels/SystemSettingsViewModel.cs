@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.ComponentModel;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Miranda2.Contracts.ViewModels;

@@ -1,7 +1,6 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Miranda2.ViewModels;
-using Miranda2.Views.Shared;
 using Windows.Foundation;
 using Infrastructure.Interfaces;
 using Miranda2.Services;

@@ -1,11 +1,8 @@
-using Infrastructure.Services.UserCommunicationService;
-using Infrastructure.Services.UserCommunicationService.Models;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Miranda2.ViewModels.LoginViewModels;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Navigation;
-using Infrastructure.Services.ShortcutsWindowResizeService;
 using Microsoft.UI.Xaml.Media.Animation;
 using System.Windows.Input;
 using WinRT;
