@@ -1,10 +1,12 @@
 namespace Infrastructure
 {
     /// <summary>
-    /// Remote updater configuration (the "updater-config" payload). Nothing reads a field of it
-    /// yet, so it holds none.
+    /// Remote updater configuration (the "updater-config" payload): the latest version and where
+    /// to download it.
     /// </summary>
     public class UpdaterSettings
     {
+        public string Version { get; set; }
+        public string DownloadUrl { get; set; }
     }
 }

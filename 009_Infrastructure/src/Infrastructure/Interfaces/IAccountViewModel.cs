@@ -9,6 +9,7 @@ namespace Infrastructure.Interfaces
     public interface IAccountViewModel
     {
         Profile UserProfile { get; set; }
+        bool IsGuest { get; set; }
         bool IsSubscription { get; set; }
         bool IsExpired { get; set; }
         bool IsPurchaseInitiated { get; set; }
