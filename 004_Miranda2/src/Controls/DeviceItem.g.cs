@@ -161,7 +161,7 @@ namespace Miranda2.Controls
             global::Microsoft.UI.Xaml.DependencyProperty.Register("CurrentDevice", typeof(string), typeof(global::Miranda2.Controls.DeviceItem), new global::Microsoft.UI.Xaml.PropertyMetadata("(current)" ));
         private static void ChangeUnlinkVisibility(global::Microsoft.UI.Xaml.DependencyObject source , global::Microsoft.UI.Xaml.DependencyPropertyChangedEventArgs e)
         {
-            bool? value = (e.NewValue is System.Nullable<System.Boolean> vNullableBoolean ? vNullableBoolean : (e.NewValue is System.Boolean vBoolean ? vBoolean : default(System.Nullable<System.Boolean>)));
+            bool? value = (e.NewValue is System.Boolean vBoolean ? vBoolean : default(System.Nullable<System.Boolean>));
             if (value.HasValue && value.Value)
             {
                 (((source as global::Miranda2.Controls.DeviceItem).deviceUnlink) as global::Microsoft.UI.Xaml.Controls.Button).Visibility = global::Microsoft.UI.Xaml.Visibility.Collapsed;

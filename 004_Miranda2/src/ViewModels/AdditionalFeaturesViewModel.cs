@@ -1,6 +1,7 @@
 using Account.ViewModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using Infrastructure;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Microsoft.UI.Xaml.Controls;

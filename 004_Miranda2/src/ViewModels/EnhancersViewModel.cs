@@ -5,6 +5,7 @@ using Account.ViewModel;
 using Analytics;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using Infrastructure;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Miranda2.Contracts.ViewModels;

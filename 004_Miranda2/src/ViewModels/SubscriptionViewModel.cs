@@ -77,21 +77,20 @@ public partial class SubscriptionViewModel : ObservableRecipient
         {
             // A renew prompt is shown only when the subscription can be renewed and the account is
             // in the expiring state.
-            SubscriptionNeedRenew = AccountViewModel.UserProfile.Subscription.SubscriptionRenewable && AccountViewModel.UserProfile.State == AccountState.AsExpiring;
+            SubscriptionNeedRenew = AccountViewModel.UserProfile.Subscription.SubscriptionRenewable && AccountViewModel.UserProfile.State == AccountState.AccountStateCanceled;
             IsDiia = AccountViewModel.UserProfile.DiiaVerified;
-            IsPromo = AccountViewModel.IsSubscription && AccountViewModel.UserProfile.Type == AccountType.AsPromo;
+            IsPromo = AccountViewModel.IsSubscription && AccountViewModel.UserProfile.Type == AccountType.AccountTypePromo;
             // This reads IsDiia and IsPromo, which are set just above, so the order of these
             // assignments matters.
             IsActiveSubscriptionNotDiia = AccountViewModel.IsSubscription && !IsDiia && !IsPromo;
-            IsTrial = AccountViewModel.IsSubscription && AccountViewModel.UserProfile.State == AccountState.AsTrial;
-            IsGrace = AccountViewModel.IsSubscription && AccountViewModel.UserProfile.State == AccountState.AsGrace;
-            IsSetapp = AccountViewModel.IsSubscription && AccountViewModel.UserProfile.Type == AccountType.AsSetapp;
+            IsTrial = AccountViewModel.IsSubscription && AccountViewModel.UserProfile.State == AccountState.AccountStateTrial;
+            IsGrace = AccountViewModel.IsSubscription && AccountViewModel.UserProfile.State == AccountState.AccountStateGracePeriod;
+            IsSetapp = AccountViewModel.IsSubscription && AccountViewModel.UserProfile.Type == AccountType.AccountTypeSetapp;
             ShowExpiringInfo = !IsPromo && !IsSetapp;
             ShowManageSubscription = AccountViewModel.IsSubscription &&
-                                     (AccountViewModel.UserProfile.Type == AccountType.AsSubscription ||
-                                      AccountViewModel.UserProfile.Type == AccountType.AsAffiliate);
-            IsWebsiteSubscription = AccountViewModel.UserProfile.Subscription.Vendor is SubscriptionVendor.AsLink or SubscriptionVendor.AsAffiliate
-                or SubscriptionVendor.AsUnknownSubscriptionVendor;
+                                     AccountViewModel.UserProfile.Type == AccountType.AccountTypeSubscription;
+            IsWebsiteSubscription = AccountViewModel.UserProfile.Subscription.Vendor is SubscriptionVendor.SubscriptionVendorStripe or SubscriptionVendor.SubscriptionVendorChargebee
+                or SubscriptionVendor.SubscriptionVendorUnknown;
 
             // The label and the date are built after the flags because both read
             // SubscriptionNeedRenew and IsPromo.
@@ -182,9 +181,9 @@ public partial class SubscriptionViewModel : ObservableRecipient
             return string.Empty;
         // The checks run in priority order: a verified promo comes first, then grace, then active,
         // and everything else falls through to the promo/renew wording.
-        if (AccountViewModel.UserProfile.Type == AccountType.AsPromo && accountViewModel.UserProfile.DiiaVerified)
+        if (AccountViewModel.UserProfile.Type == AccountType.AccountTypePromo && accountViewModel.UserProfile.DiiaVerified)
             return App.CurrentApp.Locale.SettingsSubscriptionTogetherToVictory;
-        if (AccountViewModel.UserProfile.State == AccountState.AsGrace)
+        if (AccountViewModel.UserProfile.State == AccountState.AccountStateGracePeriod)
             return App.CurrentApp.Locale.SettingsSubscriptionGraceNextBilling;
         if (!SubscriptionNeedRenew && !IsPromo)
             return App.CurrentApp.Locale.SettingsSubscriptionActveNextBilling;
@@ -201,7 +200,7 @@ public partial class SubscriptionViewModel : ObservableRecipient
         // for example "Mar 5, 2025" for English.
         var date = AccountViewModel.UserProfile.Subscription.ExpirationDate.ToDateTime().ToString("MMM d, yyyy", new CultureInfo(language, false));
         // During grace only the date is shown, with no price.
-        if (AccountViewModel.UserProfile.State == AccountState.AsGrace)
+        if (AccountViewModel.UserProfile.State == AccountState.AccountStateGracePeriod)
             return date;
         string price;  
          
@@ -229,8 +228,8 @@ public partial class SubscriptionViewModel : ObservableRecipient
     {
         var link = accountViewModel.UserProfile.Subscription.Vendor switch
         {
-            SubscriptionVendor.AsApple => "https://apps.apple.com/account/subscriptions",
-            SubscriptionVendor.AsGoogle => "https://play.google.com/store/account/subscriptions",
+            SubscriptionVendor.SubscriptionVendorApple => "https://apps.apple.com/account/subscriptions",
+            SubscriptionVendor.SubscriptionVendorAndroid => "https://play.google.com/store/account/subscriptions",
             _ => appsGatewayService.GetUserProfileLink()
         };
         

@@ -25,10 +25,17 @@ namespace Miranda2.Views
             MySplitView.PaneOpening += MySplitView_PaneOpening;
             MySplitView.PaneClosing += MySplitView_PaneClosing;
 
-            // MainPage_Loaded must exist in the other part of this partial class, or this will not
-            // compile.
             this.Loaded += MainPage_Loaded; 
         }
+
+        // The pane can already be open when the page loads (IsPaneOpen comes from the view model),
+        // and then no PaneOpening runs: the blackout follows the pane's state here.
+        private void MainPage_Loaded(object sender, RoutedEventArgs e)
+        {
+            Blackout.Visibility = MySplitView.IsPaneOpen ? Visibility.Visible : Visibility.Collapsed;
+            Blackout.Opacity = MySplitView.IsPaneOpen ? 1 : 0;
+        }
+
         // Called when the pane is *opening*
         private void MySplitView_PaneOpening(SplitView sender, object args)
         {

@@ -187,15 +187,14 @@ public partial class DashboardViewModel : ObservableRecipient, INavigationAware
 
         return WifiProtectionType switch
         {
-            NetworkInterfaceInfo.WiFiAuthAlgorithm.WINLAN_AUTH_OPEN => "poor",
-            NetworkInterfaceInfo.WiFiAuthAlgorithm.WINLAN_AUTH_SHARED => "weak",
-            NetworkInterfaceInfo.WiFiAuthAlgorithm.WINLAN_AUTH_WPA or
-            NetworkInterfaceInfo.WiFiAuthAlgorithm.WINLAN_AUTH_WPA_PSK or
-            NetworkInterfaceInfo.WiFiAuthAlgorithm.WINLAN_AUTH_WPANONE => "basic",
-            NetworkInterfaceInfo.WiFiAuthAlgorithm.WINLAN_AUTH_WPA2 or
-            NetworkInterfaceInfo.WiFiAuthAlgorithm.WINLAN_AUTH_WPA2_PSK or
-            NetworkInterfaceInfo.WiFiAuthAlgorithm.WINLAN_AUTH_WPA3 or
-            NetworkInterfaceInfo.WiFiAuthAlgorithm.WINLAN_AUTH_WPA3_ENT => "good",
+            NetworkInterfaceInfo.WiFiAuthAlgorithm.Open => "poor",
+            NetworkInterfaceInfo.WiFiAuthAlgorithm.WEP => "weak",
+            NetworkInterfaceInfo.WiFiAuthAlgorithm.WPA_Enterprise or
+            NetworkInterfaceInfo.WiFiAuthAlgorithm.WPA_Personal => "basic",
+            NetworkInterfaceInfo.WiFiAuthAlgorithm.WPA2_Enterprise or
+            NetworkInterfaceInfo.WiFiAuthAlgorithm.WPA2_Personal or
+            NetworkInterfaceInfo.WiFiAuthAlgorithm.WPA3_Personal or
+            NetworkInterfaceInfo.WiFiAuthAlgorithm.WPA3_Enterprise => "good",
             _ => "unknown"
         };
     }

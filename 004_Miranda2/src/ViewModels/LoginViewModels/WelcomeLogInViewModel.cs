@@ -2,6 +2,7 @@ using System.Diagnostics;
 using AnalyticsTracker = Analytics.AnalyticsTracker;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using Infrastructure;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Microsoft.UI.Xaml.Controls;

@@ -5,6 +5,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.WinUI;
 using Grpc.Core;
+using Infrastructure;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Microsoft.UI.Dispatching;
@@ -129,8 +130,6 @@ public partial class DevicesViewModel : ObservableRecipient, INavigationAware
         // the bound properties must be touched there.
         _ = App.MainWindow.DispatcherQueue.TryEnqueue(() =>
         {
-            // Gamebox accounts get no links or QR code.
-            if (AccountViewModel?.UserProfile?.Type != AccountType.Gamebox)
             {
                 try
                 {

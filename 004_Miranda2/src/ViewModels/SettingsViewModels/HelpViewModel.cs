@@ -4,6 +4,7 @@ using Analytics;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Windows.ApplicationModel;
+using Infrastructure;
 using Infrastructure.Interfaces;
 using System;
 using Infrastructure.Enums;

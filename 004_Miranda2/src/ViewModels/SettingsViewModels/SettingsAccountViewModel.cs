@@ -10,6 +10,7 @@ using Analytics;
 using Infrastructure;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Microsoft.UI.Xaml.Controls;
 using Miranda2.Contracts.ViewModels;

@@ -1,5 +1,5 @@
 namespace Miranda2.Views.ConnectionDashboardViews {
-    using Utils;
+    using global::Utils;
 
     using Microsoft.UI.Xaml;
     using Microsoft.UI.Xaml.Automation.Peers;
