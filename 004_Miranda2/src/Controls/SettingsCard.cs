@@ -44,6 +44,18 @@ namespace Miranda2.Controls
                 ((SettingsCard)d).Update();
             }));
 
+        /// <summary>
+        /// Left puts the content in the header's column, for a card that shows only its content.
+        /// </summary>
+        public static readonly DependencyProperty ContentAlignmentProperty = DependencyProperty.Register(
+            nameof(ContentAlignment),
+            typeof(HorizontalAlignment),
+            typeof(SettingsCard),
+            new(HorizontalAlignment.Right, (d, _) =>
+            {
+                ((SettingsCard)d).Update();
+            }));
+
         public SettingsCard()
         {
             this.InitializeComponent();
@@ -74,6 +86,12 @@ namespace Miranda2.Controls
             set => SetValue(IsSeparatorVisibleProperty, value);
         }
 
+        public HorizontalAlignment ContentAlignment
+        {
+            get => (HorizontalAlignment)GetValue(ContentAlignmentProperty);
+            set => SetValue(ContentAlignmentProperty, value);
+        }
+
 
         /// <summary>
         /// Property callbacks may fire before the template exists; re-applying here makes the first
@@ -101,6 +119,11 @@ namespace Miranda2.Controls
                 separator.Visibility = IsSeparatorVisible
                     ? Microsoft.UI.Xaml.Visibility.Visible
                     : Microsoft.UI.Xaml.Visibility.Collapsed;
+            }
+
+            if (GetTemplateChild("ContentPresenter") is ContentPresenter contentPresenter)
+            {
+                Grid.SetColumn(contentPresenter, ContentAlignment == HorizontalAlignment.Left ? 0 : 1);
             }
         }
 
