@@ -1,6 +1,7 @@
 using System.Net;
 using System.Net.Sockets;
-using Miranda2;
+using Grpc.Core;
+using Singleinstance;
 using SingleInstanceService;
 using Xunit;
 
@@ -8,21 +9,35 @@ namespace Tests.App;
 
 /// <summary>
 /// A second launch hands its arguments to the running instance over loopback (the program start's
-/// job); with no instance listening it learns so and starts the app itself.
+/// job); with no instance listening it learns so and starts the app itself. The receiver stands in for
+/// SingleInstantServiceImpl, which hands the arguments to App: touching App starts WinRT, which off Windows
+/// brings the test host down.
 /// </summary>
 public class SingleInstanceTests
 {
-    [Fact]
-    public async Task SecondLaunchIsTakenByTheRunningInstance()
+    class Receiver : SingleInstance.SingleInstanceBase
     {
-        // The running instance's receiver; with no App up it drops the arguments, as during start-up.
-        var server = new SingleInstanceServiceServer(new SingleInstantServiceImpl(), IPAddress.Loopback.ToString(), 0);
+        public readonly TaskCompletionSource<string[]> Received = new();
+
+        public override Task<SendArgsReply> SendArgs(SendArgsRequest request, ServerCallContext context)
+        {
+            Received.TrySetResult(request.Args.ToArray());
+            return Task.FromResult(new SendArgsReply { Message = "OK" });
+        }
+    }
+
+    [Fact]
+    public async Task SecondLaunchArgumentsReachTheRunningInstance()
+    {
+        var receiver = new Receiver();
+        var server = new SingleInstanceServiceServer(receiver, IPAddress.Loopback.ToString(), 0);
         server.Start();
         try
         {
             var args = new[] { "elrator://go/settings/devices?utm_source=mail", "-exit" };
 
             Assert.True(SingleInstanceServiceClient.TrySendArgs(IPAddress.Loopback.ToString(), server.Port, args, TimeSpan.FromSeconds(5)));
+            Assert.Equal(args, await receiver.Received.Task.WaitAsync(TimeSpan.FromSeconds(5)));
         }
         finally
         {
