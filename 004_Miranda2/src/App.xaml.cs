@@ -28,6 +28,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.Windows.AppLifecycle;
+using Microsoft.Windows.AppNotifications;
 using Miranda2.Activation;
 using Miranda2.Contracts.Services;
 using Miranda2.Core.Contracts.Services;
@@ -128,7 +129,12 @@ public partial class App : Application, INotifyPropertyChanged
         }
     }
 
-    public static WindowEx MainWindow { get; } = new MainWindow();
+    public static MainWindow MainWindow { get; } = new MainWindow();
+
+    /// <summary>
+    /// Whether Windows lets the app show its notifications (the user can turn them off in Settings).
+    /// </summary>
+    public static bool AppNotificationIsEnabled => AppNotificationManager.Default.Setting == AppNotificationSetting.Enabled;
 
     public static event EventHandler NoInternetEvent;
     public static event EventHandler QuitedOk;
@@ -198,6 +204,8 @@ public partial class App : Application, INotifyPropertyChanged
 
                 services.AddTransient<MainPage>();
                 services.AddSingleton<MainViewModel>();
+
+                services.AddTransient<ConnectionViewModel>();
 
                 services.AddTransient<WelcomeViewModel>();
                 services.AddTransient<WelcomeView>();

@@ -1,3 +1,4 @@
+using Miranda2.Contracts.Services;
 using Miranda2.Helpers;
 using WinUIEx;
 
@@ -14,4 +15,6 @@ public sealed class MainWindow : WindowEx
         Content = null;
         Title = "AppDisplayName".GetLocalized();
     }
+
+    public IAppNotificationService NotificationService => App.GetService<IAppNotificationService>();
 }

@@ -57,6 +57,18 @@ public class AppNotificationService : IAppNotificationService
     }
 
     /// <summary>
+    /// The system toast telling that a location is for paid plans only.
+    /// </summary>
+    public void ShowToastPaidOnly()
+    {
+        var locale = App.CurrentApp.Locale;
+        AppNotificationManager.Default.Show(new AppNotificationBuilder()
+            .AddText(locale.Premiumtitle)
+            .AddText(locale.PremiumSubTitle)
+            .BuildNotification());
+    }
+
+    /// <summary>
     /// Parses the argument string in query-string form into key/value pairs.
     /// </summary>
     public NameValueCollection ParseArguments(string arguments) => HttpUtility.ParseQueryString(arguments);

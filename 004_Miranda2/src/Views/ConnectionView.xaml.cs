@@ -1,5 +1,4 @@
 using CommunityToolkit.WinUI;
-using CommunityToolkit.WinUI.UI.Animations;
 using Infrastructure.Enums;
 using Microsoft.UI.Input;
 using Miranda2.Controls;
@@ -13,7 +12,6 @@ using Miranda2.ViewModels;
 using Windows.Foundation;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Windowing;
-using Miranda2.Controls.Animations;
 
 namespace Miranda2.Views
 {

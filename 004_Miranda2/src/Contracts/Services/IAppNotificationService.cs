@@ -8,6 +8,8 @@ public interface IAppNotificationService
 
     bool Show(string payload);
 
+    void ShowToastPaidOnly();
+
     NameValueCollection ParseArguments(string arguments);
 
     void Unregister();
