@@ -6,6 +6,7 @@ namespace Tests.Utils;
 
 // A loopback reply takes under 1 ms, which PingProvider counts as a failure, so the tests ping a host in a
 // network namespace of their own whose echo responder answers each request after DelayMs.
+[Collection("Measured")]
 public class PingTests : IDisposable
 {
     private const int DelayMs = 20;

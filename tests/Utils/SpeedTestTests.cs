@@ -3,6 +3,14 @@ using Xunit;
 
 namespace Tests.Utils;
 
+// Speeds and round trips are measured, so these tests run alone: other tests blocking pool threads would hold
+// up the in-process server and the replies.
+[CollectionDefinition("Measured", DisableParallelization = true)]
+public class MeasuredCollection
+{
+}
+
+[Collection("Measured")]
 public class SpeedTestTests
 {
     [Fact]
