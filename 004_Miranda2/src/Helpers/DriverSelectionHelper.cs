@@ -21,7 +21,7 @@ namespace Miranda2.Helpers
         public void Load()
         {
             var driverRegValue = global::Utils.RegistryHelper.GetIntValue(regKeyName, "");
-            // Any integer that isn't a defined member, such as a stray 99, falls back to Default.
+            // Any integer that isn't a defined member, such as a stray 99, falls back to UserLand.
             SelectedDriver = Enum.IsDefined(typeof(Infrastructure.Enums.DriverOptions), driverRegValue)
                 ? (Infrastructure.Enums.DriverOptions)driverRegValue
                 : Infrastructure.Enums.DriverOptions.UserLand;

@@ -21,7 +21,7 @@ namespace Miranda2.Helpers
         {
             var protocolRegValue = global::Utils.RegistryHelper.GetIntValue(regKeyName, "");
 
-            // Integers with no defined member, for example 99, fall back to Default.
+            // Integers with no defined member, for example 99, fall back to Auto.
             SelectedProtocol = Enum.IsDefined(typeof(Infrastructure.Enums.VpnProtocolOptions), protocolRegValue)
                 ? (Infrastructure.Enums.VpnProtocolOptions)protocolRegValue
                 : Infrastructure.Enums.VpnProtocolOptions.Auto;
