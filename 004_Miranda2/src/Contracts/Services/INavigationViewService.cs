@@ -4,13 +4,7 @@ namespace Miranda2.Contracts.Services;
 
 public interface INavigationViewService
 {
-    IList<object>? MenuItems { get; }
-
-    object? SettingsItem { get; }
-
     void Initialize(NavigationView navigationView);
-
-    void UnregisterEvents();
 
     NavigationViewItem? GetSelectedItem(Type pageType);
 }
