@@ -14,7 +14,7 @@ using Miranda2.Views;
 namespace Miranda2.ViewModels.SidePanelViewModels;
 
 /// <summary>
-/// Side-pane view model that picks the mobile shortcut group and shows a placeholder when that
+/// Side-pane view model that picks the streaming (tv) shortcut group and shows a placeholder when that
 /// group is empty under Hysteria2.
 /// </summary>
 public class StreamingViewModel : ObservableRecipient, INavigationAware
@@ -68,10 +68,10 @@ public class StreamingViewModel : ObservableRecipient, INavigationAware
         var items = shortcutDashboardController.ShortcutGroups;
         if (items != null && items.Count > 0)
         {
-            // First throws when no non-null Mobile group exists, even though the list itself is
+            // First throws when no non-null tv group exists, even though the list itself is
             // non-empty.
             Item = items.First(i => i != null && i.ShortcutType == ShortcutType.tv);
-            // The placeholder shows only when both hold: no mobile shortcuts and Hysteria2
+            // The placeholder shows only when both hold: no streaming shortcuts and Hysteria2
             // selected; an empty list under another protocol shows nothing.
             ShowHysteria2Placeholder = Item.Shortcuts.Count == 0 &&
                                        protocolSelectionHelper.SelectedProtocol == VpnProtocolOptions.SingBoxTcp;
