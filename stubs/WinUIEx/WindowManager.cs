@@ -48,7 +48,7 @@ public class WindowManager
         var handler = WindowMessageReceived;
         if (handler != null)
         {
-            var args = new WindowMessageEventArgs(new Message(hWnd, msg, wParam, lParam));
+            var args = new WindowMessageEventArgs(new Message(hWnd, msg, wParam));
             handler(this, args);
             if (args.Handled)
             {

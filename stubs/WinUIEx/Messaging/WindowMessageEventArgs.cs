@@ -3,18 +3,16 @@ namespace WinUIEx.Messaging;
 
 public readonly struct Message
 {
-    public Message(IntPtr hwnd, uint messageId, nuint wParam, nint lParam)
+    public Message(IntPtr hwnd, uint messageId, nuint wParam)
     {
         Hwnd = hwnd;
         MessageId = messageId;
         WParam = wParam;
-        LParam = lParam;
     }
 
     public IntPtr Hwnd { get; }
     public uint MessageId { get; }
     public nuint WParam { get; }
-    public nint LParam { get; }
 }
 
 public class WindowMessageEventArgs : EventArgs
