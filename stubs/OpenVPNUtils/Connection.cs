@@ -50,7 +50,7 @@ namespace OpenVPNUtils
                 throw new InvalidOperationException("The connection is already running.");
             }
 
-            State.Change(VPNConnectionState.Initializing, string.Empty);
+            State.Change(VPNConnectionState.Initializing);
             var port = GetFreeLoopbackPort();
             try
             {
@@ -205,7 +205,7 @@ namespace OpenVPNUtils
                 var fields = line.Substring(">STATE:".Length).Split(',');
                 if (fields.Length > 1 && State.CreateSnapshot().ConnectionState != VPNConnectionState.Error)
                 {
-                    State.Change(MapState(fields[1]), fields[1]);
+                    State.Change(MapState(fields[1]));
                 }
             }
         }
@@ -240,7 +240,7 @@ namespace OpenVPNUtils
             var passwordType = match.Groups["type"].Value;
             if (match.Groups["what"].Value == "username/password")
             {
-                var args = new NeedLoginAndPasswordEventArgs(passwordType);
+                var args = new NeedLoginAndPasswordEventArgs();
                 NeedLoginAndPassword?.Invoke(this, args);
                 if (args.UserName == null || args.Password == null)
                 {
@@ -253,7 +253,7 @@ namespace OpenVPNUtils
             }
             else
             {
-                var args = new NeedPasswordEventArgs(passwordType);
+                var args = new NeedPasswordEventArgs();
                 NeedPassword?.Invoke(this, args);
                 if (args.Password == null)
                 {

@@ -43,7 +43,7 @@ namespace OpenVPNUtils
                 }
             }
 
-            LogEvent?.Invoke(this, new LogEventArgs(type, message));
+            LogEvent?.Invoke(this, new LogEventArgs(message));
         }
     }
 }

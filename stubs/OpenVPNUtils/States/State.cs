@@ -3,41 +3,33 @@ using System;
 
 namespace OpenVPNUtils.States
 {
-    /// <summary>
-    /// A connection state together with the last state name OpenVPN reported (e.g. CONNECTED).
-    /// </summary>
     public class StateSnapshot
     {
-        public StateSnapshot(VPNConnectionState connectionState, string openVpnState)
+        public StateSnapshot(VPNConnectionState connectionState)
         {
             ConnectionState = connectionState;
-            OpenVpnState = openVpnState;
         }
 
         public VPNConnectionState ConnectionState { get; }
-        public string OpenVpnState { get; }
     }
 
     public class StateChangedEventArgs : EventArgs
     {
-        public StateChangedEventArgs(StateSnapshot oldState, StateSnapshot newState)
+        public StateChangedEventArgs(StateSnapshot newState)
         {
-            OldState = oldState;
             NewState = newState;
         }
 
-        public StateSnapshot OldState { get; }
         public StateSnapshot NewState { get; }
     }
 
     /// <summary>
-    /// Holds the current state; StateChanged fires whenever the connection state or the reported
-    /// OpenVPN state changes.
+    /// Holds the current state; StateChanged fires whenever the connection state changes.
     /// </summary>
     public class State
     {
         private readonly object stateLock = new();
-        private StateSnapshot current = new(VPNConnectionState.Stopped, string.Empty);
+        private StateSnapshot current = new(VPNConnectionState.Stopped);
 
         public event EventHandler<StateChangedEventArgs> StateChanged;
 
@@ -49,23 +41,20 @@ namespace OpenVPNUtils.States
             }
         }
 
-        internal void Change(VPNConnectionState connectionState, string openVpnState = null)
+        internal void Change(VPNConnectionState connectionState)
         {
-            StateSnapshot old;
             StateSnapshot changed;
             lock (stateLock)
             {
-                old = current;
-                changed = new StateSnapshot(connectionState, openVpnState ?? old.OpenVpnState);
-                if (old.ConnectionState == changed.ConnectionState && old.OpenVpnState == changed.OpenVpnState)
+                if (current.ConnectionState == connectionState)
                 {
                     return;
                 }
 
-                current = changed;
+                changed = current = new StateSnapshot(connectionState);
             }
 
-            StateChanged?.Invoke(this, new StateChangedEventArgs(old, changed));
+            StateChanged?.Invoke(this, new StateChangedEventArgs(changed));
         }
     }
 }
