@@ -1,7 +1,7 @@
 // Stand-in for the product's backend: the RPCs of elrator.apps.AppsService that the app calls,
 // answered from accounts, tokens, devices and reports kept in memory. Sign-in is by one-time
-// code (written to the log instead of mailed) or as a guest. Billing always answers unpaid: a
-// profile has an active subscription only after a test's own GrantSubscription call.
+// code (written to the log instead of mailed) or as a guest. Billing always answers unpaid: no
+// profile has an active subscription.
 using System.Security.Cryptography;
 using Elrator.Apps;
 using Google.Protobuf;
@@ -21,7 +21,6 @@ namespace BackendStandIn
             public string Id;
             public string Email = "";
             public string GuestId;
-            public bool Paid;
             public bool Newsletters;
             public readonly string SubscriptionId = NewToken();
             public readonly VPNUserCredentials VpnCredentials = new VPNUserCredentials { Login = NewToken(), Password = NewToken() };
@@ -59,17 +58,6 @@ namespace BackendStandIn
         /// When set, sign-in answers (code, guest, refresh) come back without tokens.
         /// </summary>
         public bool WithholdTokens { get; set; }
-
-        /// <summary>
-        /// Test hook: billing reports the account of this e-mail as paid.
-        /// </summary>
-        public void GrantSubscription(string email)
-        {
-            lock (gate)
-            {
-                accounts.First(a => a.Email == email).Paid = true;
-            }
-        }
 
         /// <summary>
         /// Test hook: the access token is refused as expired from now on.
@@ -204,10 +192,10 @@ namespace BackendStandIn
                 Email = account.Email,
                 IsEmailSet = !guest,
                 EmailVerified = !guest,
-                Type = guest ? AccountType.AccountTypeGuest : account.Paid ? AccountType.AccountTypeSubscription : AccountType.AccountTypeFree,
-                State = account.Paid ? AccountState.AccountStateActive : AccountState.AccountStateNewAccount,
+                Type = guest ? AccountType.AccountTypeGuest : AccountType.AccountTypeFree,
+                State = AccountState.AccountStateNewAccount,
                 Role = guest ? AccountRole.AccountRole_Guest : AccountRole.AccountRole_User,
-                Subscription = new Subscription { Id = account.SubscriptionId, HasActiveSubscription = account.Paid },
+                Subscription = new Subscription { Id = account.SubscriptionId, HasActiveSubscription = false },
                 VpnUserCredentials = account.VpnCredentials,
                 UserSettings = new UserSettings { NewslettersEnabled = account.Newsletters },
                 DeviceLimit = DeviceLimit
