@@ -30,7 +30,7 @@ namespace Utils
             {
                 // With an empty subKey the path ends in a trailing backslash, which still opens
                 // the base key.
-                rk = Registry.CurrentUser.OpenSubKey($"{regPath}\\{subKey}");
+                rk = Registry.CurrentUser?.OpenSubKey($"{regPath}\\{subKey}");
 
                 if (rk != null)
                 {
@@ -178,7 +178,7 @@ namespace Utils
         /// <param name="subKey">path to subkey</param>
         public static bool CreateRegBoolValue(string keyName, bool value, string subKey = "")
         {
-            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(regPath + "\\" + subKey))
+            using (RegistryKey rk = Registry.CurrentUser?.CreateSubKey(regPath + "\\" + subKey))
             {
                 // Convert.ToInt64(true) is 1 and false is 0, both of which fit the DWORD range.
                 rk?.SetValue(keyName, Convert.ToInt64(value), RegistryValueKind.DWord);
@@ -211,7 +211,7 @@ namespace Utils
         /// <param name="subKey">path to subkey</param>
         public static bool CreateRegIntValue(string keyName, int value, string subKey = "")
         {
-            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(regPath + "\\" + subKey))
+            using (RegistryKey rk = Registry.CurrentUser?.CreateSubKey(regPath + "\\" + subKey))
             {
                 rk?.SetValue(keyName, value, RegistryValueKind.DWord);
             }
@@ -239,7 +239,7 @@ namespace Utils
         /// <param name="subKey">path to subkey</param>
         public static bool CreateRegBinValue(string keyName, byte[] value, string subKey = "")
         {
-            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(regPath + "\\" + subKey))
+            using (RegistryKey rk = Registry.CurrentUser?.CreateSubKey(regPath + "\\" + subKey))
             {
                 rk?.SetValue(keyName, value, RegistryValueKind.Binary);
             }
@@ -285,7 +285,7 @@ namespace Utils
             List<string> res = new List<string>();
             // Reading through CreateSubKey creates the subkey as a side effect if it does not
             // exist.
-            using (RegistryKey baseRk = Registry.CurrentUser.CreateSubKey(regPath + "\\" + subKey))
+            using (RegistryKey baseRk = Registry.CurrentUser?.CreateSubKey(regPath + "\\" + subKey))
             {
                 var keyNames = baseRk?.GetValueNames();
                 if(keyNames == null || keyNames.Length == 0)
@@ -314,7 +314,7 @@ namespace Utils
         public static Dictionary<string, T> LoadRegKeyValuePairs<T>(string subKey)
         {
             var values = new Dictionary<string, T>();
-            using (RegistryKey baseRk = Registry.CurrentUser.CreateSubKey(regPath + "\\" + subKey))
+            using (RegistryKey baseRk = Registry.CurrentUser?.CreateSubKey(regPath + "\\" + subKey))
             {
                 if (baseRk is null) return values;
 
@@ -350,7 +350,7 @@ namespace Utils
 
         public static void DeleteKey(string keyName, string subKey = "")
         {
-            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(regPath + "\\" + subKey))
+            using (RegistryKey rk = Registry.CurrentUser?.CreateSubKey(regPath + "\\" + subKey))
             {
                 // DeleteValue without a second argument throws if the value does not exist.
                 rk?.DeleteValue(keyName);
@@ -358,7 +358,7 @@ namespace Utils
         }
         public static void DeleteSubkey(string subKey)
         {
-            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(regPath))
+            using (RegistryKey rk = Registry.CurrentUser?.CreateSubKey(regPath))
             {
                 // Removes the subkey and everything under it; throws if the subkey does not exist.
                 rk?.DeleteSubKeyTree(subKey);

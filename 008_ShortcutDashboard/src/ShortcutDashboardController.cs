@@ -1682,7 +1682,7 @@ namespace ShortcutDashboard
 
                 string openVpnConfigPath = OpenVpnConnectionConfiguration.CacheOpenVpnConfig(shortcut!.Title,
                     shortcut!.SelectedShortcut!.SelectedCluster!.Hostname,
-                    shortcut!.SelectedShortcut!.SelectedCluster!.Port,
+                    shortcut!.SelectedShortcut!.SelectedCluster!.SelectedProtocol!.Port.ToString(),
                     driverSelectionHelper.SelectedDriver,
                     isEnancersEnabled,
                     enhancersSettings);

@@ -123,9 +123,9 @@ public sealed class AnalyticsTracker
             lock (lockAnalytics)
             {
                 AnalyticsEvents.Enqueue(analyticsEvent);
-                // A start-app event stops the timer for good and drains the whole queue
+                // A Yes event stops the timer for good and drains the whole queue
                 // synchronously; afterwards events only queue and are never sent by the timer.
-                if (analyticsEvent.StartApp == StartAppType.Normal)
+                if (analyticsEvent.StartApp == StartAppType.Yes)
                 {
                     if (timerTrySendAnalytics != null)
                     {

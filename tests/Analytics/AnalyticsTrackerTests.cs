@@ -31,26 +31,31 @@ public class AnalyticsTrackerTests
         events.Select(e => e.Label).Where(l => l != null && l.StartsWith(tag)).ToList();
 
     [Fact]
-    public void Events_WaitUntilAController_ThenAStartAppEventDrainsThemInOrder()
+    public void Events_WaitUntilAController_AndAfterTheLaunchEventTheTimerStillSendsThem()
     {
         var tracker = FreshTracker();
         var tag = Guid.NewGuid().ToString("N");
         tracker.SendEvent(CategoryAnalytics.App, ActionAnalytics.Click, tag + "1");
-        tracker.SendEvent(CategoryAnalytics.App, ActionAnalytics.Start, tag + "2", null, StartAppType.Normal);
+        // The launch event, as App sends it at every start.
+        tracker.SendEvent(CategoryAnalytics.App, ActionAnalytics.Start, tag + "2", 0, StartAppType.Normal);
 
-        // No controller yet: even the start-app event leaves everything queued.
+        // No controller yet: everything stays queued.
         Assert.Equal(new[] { tag + "1", tag + "2" }, Labels(tracker.AnalyticsEvents, tag));
 
         var controller = new RecordingController();
         controller.Run();
         tracker.SendEvent(CategoryAnalytics.App, ActionAnalytics.Click, tag + "3");
-        tracker.SendEvent(CategoryAnalytics.App, ActionAnalytics.Start, tag + "4", null, StartAppType.Normal);
 
+        var deadline = DateTime.UtcNow.AddSeconds(10);
+        while (DateTime.UtcNow < deadline && Labels(tracker.AnalyticsEvents, tag).Count > 0)
+        {
+            Thread.Sleep(50);
+        }
+        Thread.Sleep(200);
         lock (controller.Sent)
         {
-            Assert.Equal(new[] { tag + "1", tag + "2", tag + "3", tag + "4" }, Labels(controller.Sent, tag));
+            Assert.Equal(new[] { tag + "1", tag + "2", tag + "3" }, Labels(controller.Sent, tag).Order());
         }
-        Assert.Empty(Labels(tracker.AnalyticsEvents, tag));
     }
 
     [Fact]

@@ -39,4 +39,15 @@ public class IssueReportTests
         Assert.NotEmpty(report.AccountId);
         Assert.True(report.Timestamp > 0);
     }
+
+    [Fact]
+    public async Task KeptReports_OffWindows_NothingIsReadAndTheFetchGoesOn()
+    {
+        var device = await backend.SignedIn(BackendFixture.NewEmail());
+        var reporter = new IssueReporter(device.Client);
+
+        // What the dashboard fetch ends with (SendIssueReports): there is no registry here.
+        reporter.StoreReportToRegistry(new IssueData(device.Host) { UserFeedback = "kept " + device.Id });
+        Assert.False(await reporter.ReadAllReportsFromRegistry());
+    }
 }

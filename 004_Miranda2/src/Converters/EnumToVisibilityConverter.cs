@@ -6,7 +6,7 @@ namespace Miranda2.Converters;
 
 /// <summary>
 /// Shows the element when the bound enum value's name equals the ConverterParameter, e.g.
-/// ShortcutsTypeStreaming.
+/// tv.
 /// </summary>
 public class EnumToVisibilityConverter : IValueConverter
 {

@@ -1,8 +1,9 @@
 namespace Infrastructure.Enums
 {
     /// <summary>
-    /// Session role of an analytics event. Normal marks the app start (it flushes the queued
-    /// events), End closes the session; the others are ordinary events.
+    /// Session role of an analytics event. Normal marks the app start, End closes the session,
+    /// Yes stops the tracker's send timer and flushes the queued events at once; the others are
+    /// ordinary events.
     /// </summary>
     public enum StartAppType
     {
@@ -11,6 +12,7 @@ namespace Infrastructure.Enums
         End,
         Unknown,
         StdStart,
-        foreground
+        foreground,
+        Yes
     }
 }
