@@ -1,7 +1,9 @@
 // Stand-in for the product's backend: the RPCs of elrator.apps.AppsService that the app calls,
 // answered from accounts, tokens, devices and reports kept in memory. Sign-in is by one-time
-// code (written to the log instead of mailed) or as a guest. Billing always answers unpaid: no
-// profile has an active subscription.
+// code (written to the log instead of mailed), as a guest or by a permanent token. Billing always
+// answers unpaid: no profile has an active subscription. The geo-IP country comes from a table of
+// addresses; loopback and unknown addresses get the country given at start.
+using System.Globalization;
 using System.Security.Cryptography;
 using Elrator.Apps;
 using Google.Protobuf;
@@ -42,12 +44,23 @@ namespace BackendStandIn
         private readonly Dictionary<string, Session> sessions = new Dictionary<string, Session>();
         private readonly Dictionary<string, string> pendingCodes = new Dictionary<string, string>();
         private readonly List<ShortcutsGroup> catalog = BuildCatalog();
+        private readonly string defaultCountry;
         private int peerCount;
 
-        public AppsServiceStandIn(Action<string> log)
+        /// <summary>
+        /// defaultCountry: ISO code of the country that loopback and unknown addresses are in.
+        /// </summary>
+        public AppsServiceStandIn(Action<string> log, string defaultCountry = "US")
         {
             this.log = log;
+            this.defaultCountry = defaultCountry.ToUpperInvariant();
+            CountryByAddress = new Dictionary<string, string> { ["127.0.0.1"] = this.defaultCountry, ["::1"] = this.defaultCountry };
         }
+
+        /// <summary>
+        /// The geo-IP table: caller address to ISO country code.
+        /// </summary>
+        public Dictionary<string, string> CountryByAddress { get; }
 
         /// <summary>
         /// Reports as received, oldest first.
@@ -77,6 +90,7 @@ namespace BackendStandIn
             Add<VerifyOneTimeCodeRequest, VerifyOneTimeCodeResponse>(builder, "VerifyOneTimeCode", VerifyOneTimeCode);
             Add<CreateGuestAccountRequest, CreateGuestAccountResponse>(builder, "CreateGuestAccount", CreateGuestAccount);
             Add<SignInWithGuestAccountRequest, SignInWithGuestAccountResponse>(builder, "SignInWithGuestAccount", SignInWithGuestAccount);
+            Add<LoginByPermanentTokenRequest, LoginByPermanentTokenResponse>(builder, "LoginByPermanentToken", LoginByPermanentToken);
             Add<RefreshRequest, RefreshResponse>(builder, "Refresh", Refresh);
             Add<SignOutRequest, Empty>(builder, "SignOut", SignOut);
             Add<GetProfileRequest, GetProfileResponse>(builder, "GetProfile", GetProfile);
@@ -163,6 +177,17 @@ namespace BackendStandIn
             return new SignInWithGuestAccountResponse { AccessToken = session.AccessToken, RefreshToken = session.RefreshToken };
         }
 
+        /// <summary>
+        /// The token GetProfileLink handed out signs the calling device in to its account.
+        /// </summary>
+        private LoginByPermanentTokenResponse LoginByPermanentToken(LoginByPermanentTokenRequest request, ServerCallContext context)
+        {
+            var permanent = sessions.Values.FirstOrDefault(s => s.AccessToken == request.PermToken && s.ExpiresAt == DateTime.MaxValue)
+                ?? throw Refuse(StatusCode.Unauthenticated, "ErrBadPermanentToken");
+            var session = Open(permanent.Account, context);
+            return new LoginByPermanentTokenResponse { AccessToken = session.AccessToken, RefreshToken = session.RefreshToken };
+        }
+
         private RefreshResponse Refresh(RefreshRequest request, ServerCallContext context)
         {
             var old = sessions.Values.FirstOrDefault(s => s.RefreshToken == request.RefreshToken)
@@ -246,24 +271,27 @@ namespace BackendStandIn
 
         /// <summary>
         /// A WireGuard peer on a cluster that speaks WireGuard, for the account's own VPN
-        /// credentials. No tunnel server stands behind it.
+        /// credentials, whose login the app sends as "&lt;login&gt;:&lt;shortcut id&gt;" for a shortcut
+        /// that holds the cluster. No tunnel server stands behind it.
         /// </summary>
         private CreateConnectionPeerResponse CreateConnectionPeer(CreateConnectionPeerRequest request, ServerCallContext context)
         {
             var account = Authorize(context).Account;
-            if (request.Credentials == null || !request.Credentials.Equals(account.VpnCredentials))
+            var holders = catalog.SelectMany(g => g.Shortcuts).Where(s => s.Clusters.Any(c => c.Id == request.ClusterId)).ToList();
+            var cluster = holders.FirstOrDefault()?.Clusters.First(c => c.Id == request.ClusterId)
+                ?? throw Refuse(StatusCode.NotFound, "ErrClusterNotFound");
+            if (request.Credentials == null || request.Credentials.Password != account.VpnCredentials.Password
+                || !holders.Any(s => request.Credentials.Login == $"{account.VpnCredentials.Login}:{s.Id}"))
             {
                 throw Refuse(StatusCode.PermissionDenied, "ErrBadCredentials");
             }
-            var cluster = catalog.SelectMany(g => g.Shortcuts).SelectMany(s => s.Clusters).FirstOrDefault(c => c.Id == request.ClusterId)
-                ?? throw Refuse(StatusCode.NotFound, "ErrClusterNotFound");
             var wireGuard = cluster.Protocols.FirstOrDefault(p => p.Protocol == Protocol.ProtocolWireGuard)
                 ?? throw Refuse(StatusCode.FailedPrecondition, "ErrProtocolNotSupported");
             peerCount++;
             var response = new CreateConnectionPeerResponse
             {
                 Interface = new Interface { PrivateKey = NewWireGuardKey(), Address = $"10.8.{peerCount / 250}.{peerCount % 250 + 2}/32", Mtu = 1420 },
-                Peer = new Peer { PublicKey = NewWireGuardKey(), Endpoint = $"{cluster.Hostname}:{wireGuard.Port}", PersistentKeepalive = 25 },
+                Peer = new Peer { PublicKey = NewWireGuardKey(), PresharedKey = Convert.ToBase64String(RandomNumberGenerator.GetBytes(32)), Endpoint = $"{cluster.Hostname}:{wireGuard.Port}", PersistentKeepalive = 25 },
                 ConfigTtl = 86400
             };
             response.Interface.Dns.Add("10.8.0.1");
@@ -294,14 +322,17 @@ namespace BackendStandIn
         }
 
         /// <summary>
-        /// Knows only the caller's address; there is no geo database here, so the country is empty.
+        /// The caller's address and its country from CountryByAddress (ISO code and English name).
         /// </summary>
         private GetGeoIPResponse GetGeoIP(GetGeoIPRequest request, ServerCallContext context)
         {
             // context.Peer reads like "ipv4:127.0.0.1:50000" or "ipv6:[::1]:50000".
             var peer = context.Peer.Substring(context.Peer.IndexOf(':') + 1);
             var ip = peer.Substring(0, peer.LastIndexOf(':')).Trim('[', ']');
-            return new GetGeoIPResponse { ClientIp = ip, Country = new GetGeoIPResponse.Types.Country() };
+            var isoCode = CountryByAddress.GetValueOrDefault(ip, defaultCountry);
+            var country = new GetGeoIPResponse.Types.Country { IsoCode = isoCode };
+            country.Names["en"] = new RegionInfo(isoCode).EnglishName;
+            return new GetGeoIPResponse { ClientIp = ip, Country = country };
         }
 
         private GetProfileLinkResponse GetProfileLink(GetProfileLinkRequest request, ServerCallContext context)
@@ -354,12 +385,12 @@ namespace BackendStandIn
         }
 
         /// <summary>
-        /// New token pair for the calling device; a device new to the account takes one of its
-        /// DeviceLimit places.
+        /// New token pair for the calling device, known by its device-uuid header; a device new to
+        /// the account takes one of its DeviceLimit places.
         /// </summary>
         private Session Open(Account account, ServerCallContext context)
         {
-            var deviceId = Header(context, "device-id") ?? "";
+            var deviceId = Header(context, "device-uuid") ?? "";
             if (!account.Devices.Any(d => d.Id == deviceId))
             {
                 if (account.Devices.Count >= DeviceLimit)
@@ -370,6 +401,7 @@ namespace BackendStandIn
                 {
                     Id = deviceId,
                     Name = Header(context, "device-name") ?? "",
+                    Platform = Header(context, "platform") ?? "",
                     Model = Header(context, "device-model") ?? "",
                     AppVersion = Header(context, "app-version") ?? ""
                 });
@@ -431,29 +463,53 @@ namespace BackendStandIn
         }
 
         /// <summary>
-        /// Three locations whose clusters speak different protocols, all on this machine.
+        /// Three locations whose clusters speak different protocols, and two streaming services,
+        /// all on this machine; each cluster has a load of its capacity.
         /// </summary>
         private static List<ShortcutsGroup> BuildCatalog()
         {
+            var all = new[] { Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolOpenVpnTcp, Protocol.ProtocolIKEv2, Protocol.ProtocolWireGuard, Protocol.ProtocolHysteria2 };
             var locations = new[]
             {
-                ("de", "Germany", "Frankfurt", new[] { Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolOpenVpnTcp, Protocol.ProtocolIKEv2, Protocol.ProtocolWireGuard, Protocol.ProtocolHysteria2 }),
-                ("nl", "Netherlands", "Amsterdam", new[] { Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolOpenVpnTcp, Protocol.ProtocolIKEv2 }),
-                ("us", "United States", "New York", new[] { Protocol.ProtocolWireGuard, Protocol.ProtocolHysteria2 })
+                ("de", "Germany", "Frankfurt", 30, all),
+                ("nl", "Netherlands", "Amsterdam", 60, new[] { Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolOpenVpnTcp, Protocol.ProtocolIKEv2 }),
+                ("us", "United States", "New York", 45, new[] { Protocol.ProtocolWireGuard, Protocol.ProtocolHysteria2 })
             };
-            var group = new ShortcutsGroup { GroupId = "locations", Slug = "locations", Title = { ["en"] = "Locations" }, ShortcutType = ShortcutType.ShortcutsTypeCountryPicker };
-            foreach (var (code, country, city, protocols) in locations)
+            var services = new[]
             {
-                var cluster = new Cluster { Id = code + "-1", Hostname = "localhost", Location = new Location { CountryCode = code.ToUpperInvariant(), City = { ["en"] = city } } };
+                ("us-tv", "US Streaming", "New York", 70, all),
+                ("de-tv", "DE Streaming", "Frankfurt", 20, all)
+            };
+            return new List<ShortcutsGroup>
+            {
+                Group("locations", "Locations", ShortcutType.ShortcutsTypeCountryPicker, locations),
+                Group("streaming", "Streaming", ShortcutType.ShortcutsTypeStreaming, services)
+            };
+        }
+
+        private static ShortcutsGroup Group(string id, string title, ShortcutType type, (string Code, string Title, string City, int Load, Protocol[] Protocols)[] shortcuts)
+        {
+            var group = new ShortcutsGroup { GroupId = id, Slug = id, Title = { ["en"] = title }, ShortcutType = type };
+            foreach (var (code, shortcutTitle, city, load, protocols) in shortcuts)
+            {
+                var cluster = new Cluster
+                {
+                    Id = code + "-1",
+                    Hostname = "localhost",
+                    Location = new Location { CountryCode = code.Substring(0, 2).ToUpperInvariant(), City = { ["en"] = city } },
+                    LoadIndex = load,
+                    Capacity = 100,
+                    OptimalLocationPriority = 1
+                };
                 foreach (var protocol in protocols)
                 {
                     cluster.Protocols.Add(new Cluster.Types.ProtocolData { Protocol = protocol, Port = PortOf(protocol) });
                 }
-                var shortcut = new ShortcutV2 { Id = code, Slug = code, Title = { ["en"] = country } };
+                var shortcut = new ShortcutV2 { Id = code, Slug = code, Title = { ["en"] = shortcutTitle } };
                 shortcut.Clusters.Add(cluster);
                 group.Shortcuts.Add(shortcut);
             }
-            return new List<ShortcutsGroup> { group };
+            return group;
         }
 
         private static int PortOf(Protocol protocol) => protocol switch

@@ -21,11 +21,12 @@ namespace BackendStandIn
         public int Port { get; }
 
         /// <summary>
-        /// port 0 takes a free port; the bound one is in Port.
+        /// port 0 takes a free port; the bound one is in Port. country: the geo-IP country of
+        /// loopback and unknown addresses.
         /// </summary>
-        public StandInServer(int port = 0, Action<string> log = null)
+        public StandInServer(int port = 0, Action<string> log = null, string country = "US")
         {
-            Service = new AppsServiceStandIn(log ?? Console.WriteLine);
+            Service = new AppsServiceStandIn(log ?? Console.WriteLine, country);
 
             using var rsa = RSA.Create(2048);
             var request = new CertificateRequest("CN=localhost", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);

@@ -127,21 +127,26 @@ public class AccountJobsTests
         var groups = await device.Client.GetShortcutsV4Async(VpnProtocolOptions.WireGuardUdp);
 
         var clusters = groups.SelectMany(g => g.Shortcuts).SelectMany(s => s.Clusters).ToList();
-        Assert.Equal(new[] { "de-1", "us-1" }, clusters.Select(c => c.Id));
+        Assert.Equal(new[] { "de-1", "us-1", "us-tv-1", "de-tv-1" }, clusters.Select(c => c.Id));
         Assert.All(clusters.SelectMany(c => c.Protocols), p => Assert.Equal(Protocol.ProtocolWireGuard, p.Protocol));
         Assert.Equal(3600, device.Client.ShortcutsTtl);
     }
 
     [Fact]
-    public async Task WireGuardPeerIsMadeForTheProfileCredentials()
+    public async Task WireGuardPeerIsMadeForTheNodeCredentials()
     {
         var device = await backend.SignedIn(BackendFixture.NewEmail());
-        var credentials = device.Client.UpdateProfile().VpnUserCredentials;
+        device.Client.UpdateProfile();
 
-        var peer = await device.Client.CreateConnectionPeer("us-1", credentials);
+        // As ConnectWireguard sends them for the shortcut it connects.
+        var node = device.Credentials.GetNodeCredential("us");
+        var peer = await device.Client.CreateConnectionPeer("us-1", new VPNUserCredentials { Login = node.UserName, Password = node.Password });
 
         Assert.Equal("localhost:51820", peer.Peer.Endpoint);
         Assert.Equal(32, Convert.FromBase64String(peer.Interface.PrivateKey).Length);
+        Assert.Equal(32, Convert.FromBase64String(peer.Peer.PresharedKey).Length);
+        var elsewhere = device.Credentials.GetNodeCredential("nl");
+        await Assert.ThrowsAsync<RpcException>(() => device.Client.CreateConnectionPeer("us-1", new VPNUserCredentials { Login = elsewhere.UserName, Password = elsewhere.Password }));
     }
 
     [Fact]
@@ -154,20 +159,34 @@ public class AccountJobsTests
 
         await first.Client.RemoveDevice(second.Id);
 
-        Assert.Equal(new[] { first.Id }, first.Client.UpdateProfile().Devices.Select(d => d.Id));
+        // The devices page marks the current one by its uuid and picks its icon by platform.
+        var devices = first.Client.UpdateProfile().Devices;
+        Assert.Equal(new[] { (first.Id, "windows") }, devices.Select(d => (d.Id, d.Platform)));
     }
 
     [Fact]
-    public async Task GeoIpProfileLinkAndPermanentToken()
+    public async Task GeoIpHasACountry()
     {
-        var device = await backend.SignedIn(BackendFixture.NewEmail());
-
-        var geo = await device.Client.GetGeoIp();
-        var permanent = device.Client.GetPermanentToken();
+        var geo = await backend.NewDevice().Client.GetGeoIp();
 
         Assert.Contains(geo.ClientIp, new[] { "127.0.0.1", "::1" });
-        Assert.StartsWith("https://", device.Client.GetUserProfileLink());
-        Assert.NotNull(device.Client.UpdateProfile(permanent));
+        Assert.Equal("United States", new Nager.Country.Translation.TranslationProvider().GetCountryTranslatedName(geo.Country.IsoCode, "en"));
+    }
+
+    [Fact]
+    public async Task PermanentTokenSignsANewDeviceInToTheAccount()
+    {
+        var email = BackendFixture.NewEmail();
+        var device = await backend.SignedIn(email);
+        var permanent = device.Client.GetPermanentToken();
+
+        // As PermanentTokenHelper does with the link's token on the new device.
+        var newDevice = backend.NewDevice();
+        newDevice.Client.LogInByPermanentToken(permanent);
+
+        Assert.Equal(email, newDevice.Client.UpdateProfile().Email);
+        Assert.Equal(2, newDevice.Client.Profile.Devices.Count);
+        Assert.Throws<RpcException>(() => backend.NewDevice().Client.LogInByPermanentToken("unknown"));
     }
 
     private record Issue(string AccountId, string ClientCountryCode, string LastConnectionError, string NodeId, string NodeProtocol,

@@ -96,7 +96,8 @@ public class MemoryCredentialManager : ICredentialManager
     public void StoreAccessToken(string token) => AccessToken = token;
     public void StoreRefreshToken(string token) => RefreshToken = token;
     public void StoreGuestId(string token) => GuestId = token;
-    public VpnCredential GetNodeCredential(string shortcutId) => Node;
+    // As CredentialManager forms it: the node login with the shortcut id.
+    public VpnCredential GetNodeCredential(string shortcutId) => new VpnCredential { UserName = Node.UserName + ":" + shortcutId, Password = Node.Password };
     public string GetAccessToken() => AccessToken;
     public string GetRefreshToken() => RefreshToken;
     public string GetGuestId() => GuestId;
@@ -106,7 +107,8 @@ public class MemoryCredentialManager : ICredentialManager
 }
 
 /// <summary>
-/// IUserInfoGetter of a test device: its own device id, no known IP, "test" for other strings.
+/// IUserInfoGetter of a test device: as UserInfoGetter, its uuid (DeviceID) and the encoded JSON
+/// of uuid and platform (GetDeviceId); no known IP, "test" for other strings.
 /// </summary>
 public class FakeUserInfo : DispatchProxy
 {
@@ -114,7 +116,9 @@ public class FakeUserInfo : DispatchProxy
 
     protected override object Invoke(MethodInfo method, object[] args) => method.Name switch
     {
-        "GetDeviceId" or "get_DeviceID" => DeviceId,
+        "get_DeviceID" => DeviceId,
+        "GetDeviceId" => global::Utils.Base64Encoder.EncodeSpecial(System.Text.Json.JsonSerializer.Serialize(new { deviceId = DeviceId, platform = "windows" })),
+        "get_Platform" => "windows",
         "get_Ip" => null,
         _ when method.ReturnType == typeof(string) => "test",
         _ when method.ReturnType.IsValueType && method.ReturnType != typeof(void) => Activator.CreateInstance(method.ReturnType),
