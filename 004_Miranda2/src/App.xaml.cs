@@ -642,6 +642,13 @@ public partial class App : Application, INotifyPropertyChanged
         ShortcutUpdateTimer.Tick += ShortcutsUpdateTimerTick;
 
         PerformLaunchActivities();
+
+        // A link that started the app runs as a running instance runs it, after start-up.
+        var launchLink = Environment.GetCommandLineArgs().Skip(1).FirstOrDefault(arg => arg.StartsWith("elrator:", StringComparison.OrdinalIgnoreCase));
+        if (launchLink != null)
+        {
+            ParseUriArguments(launchLink, true);
+        }
         SendUpdateAnalytics();
 
         ShortcutUpdateTimer.Interval = new TimeSpan(0, 0, ShortcutsTtl);
@@ -798,7 +805,7 @@ public partial class App : Application, INotifyPropertyChanged
         }
     }
 
-    private void ParseUriArguments(string commandline)
+    private void ParseUriArguments(string commandline, bool isDeferred = false)
     {
         var credentialManager = Host.Resolve<ICredentialManager>();
 
@@ -860,7 +867,7 @@ public partial class App : Application, INotifyPropertyChanged
             Logger.Log(ex);
         }
 
-        NavigateApp(uri, false);
+        NavigateApp(uri, isDeferred);
     }
 
     private void SetUtmAnalytics(string utmSource, string utmMedium, string utmCampaign)

@@ -12,8 +12,10 @@ namespace Miranda2.Helpers.DeeplinkHelpers;
 /// <summary>
 /// Runs an elrator://go/&lt;screen&gt;/&lt;action&gt; link: opens the screen (and on the settings
 /// screen the page named by the action), or signs in with the link's permanent token or one-time
-/// code. Links arrive off the UI thread, so the work is queued on the dispatcher; a deferred link
-/// (the installer's, on first launch) waits until the start-up work queued before it is done.
+/// code; diia-success refreshes the profile and opens the Stand with Ukraine page, purchase opens
+/// the paywall. Links arrive off the UI thread, so the work is queued on the dispatcher; a deferred
+/// link (the installer's on first launch, or the one the app was started with) waits until the
+/// start-up work queued before it is done.
 /// </summary>
 public class DeepLinkAppNavigator
 {
@@ -48,14 +50,16 @@ public class DeepLinkAppNavigator
     private readonly DispatcherQueue dispatcherQueue;
     private readonly PermanentTokenHelper permanentTokenHelper;
     private readonly OneTimeCodeHelper oneTimeCodeHelper;
+    private readonly IAccountViewModel accountViewModel;
 
     public DeepLinkAppNavigator(INavigationService navigationService, DispatcherQueue dispatcherQueue,
-        PermanentTokenHelper permanentTokenHelper, OneTimeCodeHelper oneTimeCodeHelper)
+        PermanentTokenHelper permanentTokenHelper, OneTimeCodeHelper oneTimeCodeHelper, IAccountViewModel accountViewModel)
     {
         this.navigationService = navigationService;
         this.dispatcherQueue = dispatcherQueue;
         this.permanentTokenHelper = permanentTokenHelper;
         this.oneTimeCodeHelper = oneTimeCodeHelper;
+        this.accountViewModel = accountViewModel;
     }
 
     /// <summary>
@@ -66,27 +70,44 @@ public class DeepLinkAppNavigator
         Logger.Log($"DeepLinkAppNavigator: screen={screen} action={action} deferred={isDeferred}");
 
         var priority = isDeferred ? DispatcherQueuePriority.Low : DispatcherQueuePriority.Normal;
-        dispatcherQueue.TryEnqueue(priority, async () =>
-        {
-            try
-            {
-                switch (tokenTuple.Item1)
-                {
-                    case "permanent_token" when !string.IsNullOrEmpty(tokenTuple.Item2):
-                        await permanentTokenHelper.LoginAsync(tokenTuple.Item2);
-                        return;
-                    case "otc" when !string.IsNullOrEmpty(tokenTuple.Item2):
-                        await oneTimeCodeHelper.LoginAsync(tokenTuple.Item2);
-                        return;
-                }
+        dispatcherQueue.TryEnqueue(priority, async () => await RunAsync(screen, action, tokenTuple));
+    }
 
-                Navigate(screen.ToLowerInvariant(), action.ToLowerInvariant());
-            }
-            catch (Exception ex)
+    /// <summary>
+    /// The link's work, on the dispatcher's thread.
+    /// </summary>
+    public async Task RunAsync(string screen, string action, (string, string) tokenTuple)
+    {
+        try
+        {
+            switch (tokenTuple.Item1)
             {
-                Logger.Log(ex);
+                case "permanent_token" when !string.IsNullOrEmpty(tokenTuple.Item2):
+                    await permanentTokenHelper.LoginAsync(tokenTuple.Item2);
+                    return;
+                case "otc" when !string.IsNullOrEmpty(tokenTuple.Item2):
+                    await oneTimeCodeHelper.LoginAsync(tokenTuple.Item2);
+                    return;
             }
-        });
+
+            switch (screen.ToLowerInvariant())
+            {
+                case "diia-success":
+                    // Back from the Diia check in the browser: the subscription may have changed.
+                    await accountViewModel.UpdateUserProfileAsync();
+                    Navigate("settings", "ukraine");
+                    return;
+                case "purchase":
+                    accountViewModel.PurchaseDeepLink();
+                    return;
+            }
+
+            Navigate(screen.ToLowerInvariant(), action.ToLowerInvariant());
+        }
+        catch (Exception ex)
+        {
+            Logger.Log(ex);
+        }
     }
 
     private void Navigate(string screen, string action)

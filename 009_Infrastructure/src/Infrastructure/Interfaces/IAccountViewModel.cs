@@ -18,6 +18,7 @@ namespace Infrastructure.Interfaces
         System.Action PurchaseAction { get; set; }
         System.Action AccountDeleted { get; set; }
         void PurchaseOnboarding();
+        void PurchaseDeepLink();
         void UpdateUserProfile();
         Task UpdateUserProfileAsync();
     }
