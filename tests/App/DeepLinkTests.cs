@@ -1,8 +1,8 @@
-using System.Reflection;
 using Infrastructure.Interfaces;
 using Miranda2.Helpers.DeeplinkHelpers;
 using Miranda2.Services;
 using Miranda2.ViewModels;
+using Tests.Vpn;
 using Xunit;
 
 namespace Tests.App;
@@ -29,8 +29,17 @@ public class DeepLinkTests
     [Fact]
     public async Task DiiaReturnRefreshesTheProfileThenOpensSettings_PurchaseOpensThePaywall()
     {
+        // Records the methods called (property reads left out).
         var calls = new List<string>();
-        var navigator = new DeepLinkAppNavigator(Recorder.Of<INavigationService>(calls), null, null, null, Recorder.Of<IAccountViewModel>(calls));
+        Func<string, object?[]?, object?> record = (name, args) =>
+        {
+            if (!name.StartsWith("get_"))
+            {
+                calls.Add(name == "NavigateTo" ? "NavigateTo " + args![0] : name);
+            }
+            return name == nameof(IAccountViewModel.UpdateUserProfileAsync) ? Task.CompletedTask : null;
+        };
+        var navigator = new DeepLinkAppNavigator(Fake<INavigationService>.Create(record), null, null, null, Fake<IAccountViewModel>.Create(record));
 
         // What App.NavigateApp hands on for elrator://go/diia-success and elrator://go/purchase.
         await navigator.RunAsync("diia-success", "", ("", ""));
@@ -38,30 +47,5 @@ public class DeepLinkTests
 
         Assert.Equal(new[] { "UpdateUserProfileAsync", "NavigateTo " + typeof(SettingsViewModel).FullName, "PurchaseDeepLink" }, calls);
         Assert.NotNull(new PageService().GetPageType(DeepLinkAppNavigator.SettingsPages["ukraine"]));
-    }
-
-    /// <summary>
-    /// Records the methods called on an interface (property reads left out).
-    /// </summary>
-    public class Recorder : DispatchProxy
-    {
-        private List<string> calls;
-
-        public static T Of<T>(List<string> calls) where T : class
-        {
-            var proxy = Create<T, Recorder>();
-            ((Recorder)(object)proxy).calls = calls;
-            return proxy;
-        }
-
-        protected override object Invoke(MethodInfo method, object[] args)
-        {
-            if (!method.Name.StartsWith("get_"))
-            {
-                calls.Add(method.Name == "NavigateTo" ? "NavigateTo " + args[0] : method.Name);
-            }
-            return method.ReturnType == typeof(Task) ? Task.CompletedTask
-                : method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
-        }
     }
 }
