@@ -13,13 +13,13 @@ namespace VpnConnectionManagerBase
             { "algorithmAES256GCM", "AES_GCM_256" },
         };
         /// <summary>
-        /// Keys are group numbers held as strings, so "15" matches but the integer 15 or " 15" does
+        /// Keys are group numbers held as strings, so "19" matches but the integer 19 or " 19" does
         /// not.
         /// </summary>
         public static Dictionary<string, string> DhGroupMap = new()
         {
-            { "15", "ECP256" },
-            { "21", "ECP384" },
+            { "19", "ECP256" },
+            { "20", "ECP384" },
         };
         /// <summary>
         /// Fields stay null or zero until set; nothing here validates them.

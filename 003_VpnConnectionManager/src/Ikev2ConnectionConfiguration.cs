@@ -24,8 +24,8 @@ public class Ikev2ConnectionConfiguration : ConnectionConfiguration
             CipherTransformConstants = "GCMAES256",
             EncryptionMethod = EncryptionMethodMap["algorithmAES256GCM"],
             IntegrityCheckMethod = "SHA256",
-            DhGroup = DhGroupMap["21"],
-            PfsGroup = DhGroupMap["21"],
+            DhGroup = DhGroupMap["20"],
+            PfsGroup = DhGroupMap["20"],
         };
         DnsServers = isEnhancersEnabled && !string.IsNullOrEmpty(enhancersSettings) ? enhancersSettings : string.Empty;
     }
