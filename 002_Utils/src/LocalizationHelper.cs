@@ -46,14 +46,14 @@ namespace Utils
 
 		/// <summary>
 		/// Returns the two-letter code, such as "en" from "en-US". An empty stored value gives the
-		/// invariant culture, whose name is empty, so it falls back to "en" and saves that choice.
+		/// invariant culture, whose two-letter name is "iv", so it falls back to "en" and saves that choice.
 		/// </summary>
 		public string ReadSelectedLanguage()
 		{
 			string langKey = RegistryHelper.GetStringValue(regKeyName);
 			// An unrecognised culture name throws from this constructor.
 			var lang = new System.Globalization.CultureInfo(langKey, false).TwoLetterISOLanguageName;
-			if (string.IsNullOrEmpty(lang))
+			if (string.IsNullOrEmpty(langKey) || string.IsNullOrEmpty(lang))
 			{
 				lang = "en";
 				StoreSelectedLanguae(lang);

@@ -30,6 +30,13 @@ public class UtilsTests
     }
 
     [Fact]
+    public void Language_NoneStored_IsEnglish()
+    {
+        // Off Windows nothing is stored, as at a first start.
+        Assert.Equal("en", LocalizationHelper.Current.ReadSelectedLanguage());
+    }
+
+    [Fact]
     public void LogSanitizer_MasksTokensInCommandLine()
     {
         var args = new[] { "elrator://login?access_token=abc.def&refresh_token=xyz#top", "OTC=1234", "xaccess_token=kept", "--minimized" };
