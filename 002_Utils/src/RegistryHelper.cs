@@ -333,11 +333,11 @@ namespace Utils
                         try
                         {
                             // Convert.ChangeType can also throw FormatException or
-                            // OverflowException, for example "abc" to int, and those are not
-                            // caught here.
+                            // OverflowException, for example "abc" to int, and those are
+                            // caught here too.
                             values[value] = (T)Convert.ChangeType(stringValue, typeof(T));
                         }
-                        catch (InvalidCastException)
+                        catch (Exception ex) when (ex is InvalidCastException || ex is FormatException || ex is OverflowException)
                         {
                             Logger.Log($"LoadRegKeyValuePairs Error in {subKey}: Cannot convert {stringValue} to type {typeof(T).Name}");
                         }
