@@ -576,7 +576,7 @@ public partial class App : Application, INotifyPropertyChanged
         alert.ShowAsync();
     }
 
-    public async void AppInit()
+    public void AppInit()
     {
         if (Environment.GetCommandLineArgs().Contains("-fts"))
         {
