@@ -23,7 +23,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
     {
       get
       {
-        return (TimeSpan)this.GetValue(ConnectionIndicatorV3.TimeElapsedDataProperty);
+        return this.GetValue(ConnectionIndicatorV3.TimeElapsedDataProperty) is TimeSpan timeElapsedData ? timeElapsedData : TimeSpan.Zero;
       }
       set
       {
@@ -110,7 +110,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
     {
       get
       {
-        return (bool)this.GetValue(ConnectionIndicatorV3.IsConnectedProperty);
+        return this.IsFlagSet(ConnectionIndicatorV3.IsConnectedProperty);
       }
       set
       {
@@ -122,7 +122,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
     {
       get
       {
-        return (bool)this.GetValue(ConnectionIndicatorV3.IsDisconnectedProperty);
+        return this.IsFlagSet(ConnectionIndicatorV3.IsDisconnectedProperty);
       }
       set
       {
@@ -134,7 +134,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
     {
       get
       {
-        return (bool)this.GetValue(ConnectionIndicatorV3.IsConnectingProperty);
+        return this.IsFlagSet(ConnectionIndicatorV3.IsConnectingProperty);
       }
       set
       {
