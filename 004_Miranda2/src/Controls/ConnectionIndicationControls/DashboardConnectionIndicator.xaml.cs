@@ -21,7 +21,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
 
 
         public static readonly DependencyProperty IsConnectedProperty =
-            DependencyProperty.Register("IsConnected", typeof(bool), typeof(DashboardConnectionIndicator), new PropertyMetadata(null, new PropertyChangedCallback(ChangeStatusToConnected)));
+            DependencyProperty.Register("IsConnected", typeof(bool), typeof(DashboardConnectionIndicator), new PropertyMetadata(false, new PropertyChangedCallback(ChangeStatusToConnected)));
 
         /// <summary>
         /// Each flag drives only its own lamp, so the callers keep at most one of the three flags
@@ -54,7 +54,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
 
 
         public static readonly DependencyProperty IsDisconnectedProperty =
-            DependencyProperty.Register("IsDisconnected", typeof(bool), typeof(DashboardConnectionIndicator), new PropertyMetadata(null, new PropertyChangedCallback(ChangeStatusToDisconnected)));
+            DependencyProperty.Register("IsDisconnected", typeof(bool), typeof(DashboardConnectionIndicator), new PropertyMetadata(false, new PropertyChangedCallback(ChangeStatusToDisconnected)));
 
         /// <summary>
         /// Same pattern as the connected lamp: true shows the red border, anything else hides it.
@@ -82,7 +82,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
 
 
         public static readonly DependencyProperty IsConnectingProperty =
-            DependencyProperty.Register("IsConnecting", typeof(bool), typeof(DashboardConnectionIndicator), new PropertyMetadata(null, new PropertyChangedCallback(ChangeStatusToConnecting)));
+            DependencyProperty.Register("IsConnecting", typeof(bool), typeof(DashboardConnectionIndicator), new PropertyMetadata(false, new PropertyChangedCallback(ChangeStatusToConnecting)));
 
         /// <summary>
         /// Same pattern: true shows the caution border, anything else hides it.
