@@ -22,7 +22,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
 
 
         public static readonly DependencyProperty IsConnectedProperty =
-            DependencyProperty.Register("IsConnected", typeof(bool), typeof(LiveBGIndicator), new PropertyMetadata(null, new PropertyChangedCallback(ChangeStatusToConnected)));
+            DependencyProperty.Register("IsConnected", typeof(bool), typeof(LiveBGIndicator), new PropertyMetadata(false, new PropertyChangedCallback(ChangeStatusToConnected)));
 
         /// <summary>
         /// Only a true value changes the look. Setting IsConnected to false leaves the background
@@ -59,7 +59,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
 
 
         public static readonly DependencyProperty IsDisconnectedProperty =
-            DependencyProperty.Register("IsDisconnected", typeof(bool), typeof(LiveBGIndicator), new PropertyMetadata(null, new PropertyChangedCallback(ChangeStatusToDisconnected)));
+            DependencyProperty.Register("IsDisconnected", typeof(bool), typeof(LiveBGIndicator), new PropertyMetadata(false, new PropertyChangedCallback(ChangeStatusToDisconnected)));
 
         /// <summary>
         /// The mirror of the connected callback: true shows the disconnected layer and hides the
