@@ -13,13 +13,13 @@ public sealed partial class MainButtonBackgroundAnimationIndicator : UserControl
         "IsConnected",
         typeof(bool),
         typeof(MainButtonBackgroundAnimationIndicator),
-        new PropertyMetadata(null!, ChangeStatusToConnected));
+        new PropertyMetadata(false, ChangeStatusToConnected));
 
     public static readonly DependencyProperty IsDisconnectedProperty = DependencyProperty.Register(
         "IsDisconnected",
         typeof(bool),
         typeof(MainButtonBackgroundAnimationIndicator),
-        new PropertyMetadata(null!, ChangeStatusToDisconnected));
+        new PropertyMetadata(false, ChangeStatusToDisconnected));
 
     /// <summary>
     /// Starts in the disconnected look, since the markup gives disconnectedIndicator opacity 1 and
