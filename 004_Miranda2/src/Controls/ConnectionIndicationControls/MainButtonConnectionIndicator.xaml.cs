@@ -13,19 +13,21 @@ public sealed partial class MainButtonConnectionIndicator : UserControl
         "IsConnected",
         typeof(bool),
         typeof(MainButtonConnectionIndicator),
-        new PropertyMetadata(null!, ChangeStatusToConnected));
+        new PropertyMetadata(false, ChangeStatusToConnected));
 
     public static readonly DependencyProperty IsDisconnectedProperty = DependencyProperty.Register(
         "IsDisconnected",
         typeof(bool),
         typeof(MainButtonConnectionIndicator),
+        // Null, not false: the first bound false must still run the callback, which hides the
+        // disconnected layer that the markup shows.
         new PropertyMetadata(null!, ChangeStatusToDisconnected));
 
     public static readonly DependencyProperty IsConnectingProperty = DependencyProperty.Register(
         "IsConnecting",
         typeof(bool),
         typeof(MainButtonConnectionIndicator),
-        new PropertyMetadata(null!, ChangeStatusToConnecting));
+        new PropertyMetadata(false, ChangeStatusToConnecting));
 
     public MainButtonConnectionIndicator()
     {
@@ -53,7 +55,7 @@ public sealed partial class MainButtonConnectionIndicator : UserControl
 
     public bool IsDisconnected
     {
-        get => (bool)GetValue(IsDisconnectedProperty);
+        get => GetValue(IsDisconnectedProperty) is bool isDisconnected && isDisconnected;
         set => SetValue(IsDisconnectedProperty, value);
     }
 
