@@ -137,7 +137,7 @@ namespace Miranda2.Controls
         {
             get
             {
-                 return (bool)GetValue(IsCurrentProperty); 
+                 return GetValue(IsCurrentProperty) is bool isCurrent && isCurrent; 
             }
             set
             {
