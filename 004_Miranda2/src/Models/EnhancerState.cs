@@ -19,9 +19,9 @@ public enum EnhancerState
     // Connected with no filtering enhancer on (or a BinaryBypass shortcut).
     OnlyServerwithTCP = Basic,
     // Security on, ad block off.
-    OnlyAdblockEnabled = Medium_Security,
+    OnlyThreatShiedEnabled = Medium_Security,
     // Ad block on, security off.
-    OnlyThreatShiedEnabled = Medium_Adblock,
+    OnlyAdblockEnabled = Medium_Adblock,
     KidsMode = KidsMode_Enhancers,
     // Security and ad block both on.
     AllDisabled = Advanced

@@ -43,11 +43,11 @@ public partial class EnhancersViewModel : ObservableRecipient, INavigationAware
 
         UpdateState();
 
-        // Each assignment that changes a value runs its setter, which stores all three fields,
-        // reconnects and reports, so a later line reads the helper after any earlier store.
-        this.IsOnlineThreatShieldEnabled = this.enhancersHelper.IsSecurityEnabled;
-        this.IsDNSAdblockEnabled = this.enhancersHelper.IsAdBlockEnabled;
-        this.IsKidsModeEnabled = this.enhancersHelper.IsKidsModeEnabled;
+        // Sets the fields directly, bypassing the setters, so building never stores, reconnects
+        // or reports.
+        this.isOnlineThreatShieldEnabled = this.enhancersHelper.IsSecurityEnabled;
+        this.isDNSAdblockEnabled = this.enhancersHelper.IsAdBlockEnabled;
+        this.isKidsModeEnabled = this.enhancersHelper.IsKidsModeEnabled;
         this.TestAdblockCommand = new RelayCommand(() =>
         {
             var psi = new System.Diagnostics.ProcessStartInfo
@@ -168,8 +168,8 @@ public partial class EnhancersViewModel : ObservableRecipient, INavigationAware
             { IsKidsModeEnabled: true } => EnhancerState.KidsMode,
             { IsSecurityEnabled: true, IsAdBlockEnabled: true } => EnhancerState.AllDisabled,
             { IsSecurityEnabled: false, IsAdBlockEnabled: false } => EnhancerState.OnlyServerwithTCP,
-            { IsSecurityEnabled: true, IsAdBlockEnabled: false } => EnhancerState.OnlyAdblockEnabled,
-            { IsSecurityEnabled: false, IsAdBlockEnabled: true } => EnhancerState.OnlyThreatShiedEnabled,
+            { IsSecurityEnabled: true, IsAdBlockEnabled: false } => EnhancerState.OnlyThreatShiedEnabled,
+            { IsSecurityEnabled: false, IsAdBlockEnabled: true } => EnhancerState.OnlyAdblockEnabled,
             _ => EnhancerState.OnlyServerwithTCP,
         };
     }
@@ -252,10 +252,10 @@ public partial class EnhancersViewModel : ObservableRecipient, INavigationAware
     {
         
         enhancersHelper.Load();
-        // The change notification carries this method's name, not the property name.
-        SetProperty(ref isOnlineThreatShieldEnabled, enhancersHelper.IsSecurityEnabled,nameof(SyncEnhancersFromRegistry));
-        SetProperty(ref isDNSAdblockEnabled, enhancersHelper.IsAdBlockEnabled,nameof(SyncEnhancersFromRegistry));
-        SetProperty(ref isKidsModeEnabled, enhancersHelper.IsKidsModeEnabled,nameof(SyncEnhancersFromRegistry));
+        // The change notification carries the property name.
+        SetProperty(ref isOnlineThreatShieldEnabled, enhancersHelper.IsSecurityEnabled,nameof(IsOnlineThreatShieldEnabled));
+        SetProperty(ref isDNSAdblockEnabled, enhancersHelper.IsAdBlockEnabled,nameof(IsDNSAdblockEnabled));
+        SetProperty(ref isKidsModeEnabled, enhancersHelper.IsKidsModeEnabled,nameof(IsKidsModeEnabled));
         UpdateState();
     }
 
