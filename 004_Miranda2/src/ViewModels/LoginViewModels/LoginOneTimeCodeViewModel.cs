@@ -165,7 +165,7 @@ namespace Miranda2.ViewModels.LoginViewModels
 
                     if (ex is RpcException rpcEx)
                     {
-                        if (rpcEx.StatusCode == StatusCode.InvalidArgument)
+                        if (rpcEx.StatusCode == StatusCode.InvalidArgument || rpcEx.StatusCode == StatusCode.PermissionDenied)
                         {
                             // For a deleted account, the app-wide handling runs and both fields
                             // are cleared. The status text below is still set afterwards from the
