@@ -209,11 +209,12 @@ public partial class MainViewModel : ObservableRecipient, INavigationAware
         var data = shortcutsController?.ShortcutGroups;
         if (data == null)
         {
-            AccountViewModel.OnProfileUpdated += async () => await FetchShortcutGroupsItems(); return;
+            AccountViewModel.OnProfileUpdated -= FetchOnProfileUpdated;
+            AccountViewModel.OnProfileUpdated += FetchOnProfileUpdated; return;
         }
         else
         {
-            AccountViewModel.OnProfileUpdated -= async () => await FetchShortcutGroupsItems(); 
+            AccountViewModel.OnProfileUpdated -= FetchOnProfileUpdated; 
         }
         
         App.CurrentApp.dispatcherQueue.TryEnqueue(
@@ -252,7 +253,8 @@ public partial class MainViewModel : ObservableRecipient, INavigationAware
                     }
                 }
                     
-                data.Add(OptimalLocationItem);
+                if (OptimalLocationItem != null && !data.Contains(OptimalLocationItem))
+                    data.Add(OptimalLocationItem);
    
                 // Restores the saved group only on first fill. A blank saved value, or one
                 // matching no group type, falls back to the optimal-location group.
@@ -269,6 +271,11 @@ public partial class MainViewModel : ObservableRecipient, INavigationAware
                     }
                 }
             });
+    }
+
+    private async void FetchOnProfileUpdated()
+    {
+        await FetchShortcutGroupsItems();
     }
 
     /// <summary>
