@@ -68,12 +68,19 @@ public partial class DeviceItemViewModel : ObservableRecipient
 
     /// <summary>
     /// Order matters: remove on the server, then reload the profile, then rebuild the list from
-    /// that fresh profile. An RpcException here ends in an async void handler.
+    /// that fresh profile. A failure is only logged.
     /// </summary>
     private async void OnUnlinkConfirmed(ContentDialog s, ContentDialogButtonClickEventArgs e)
     {
-        await appGatewayService.RemoveDevice(deviceData.Id);
-        await accountViewModel.UpdateUserProfileAsync();
-        await UpdateDevices();
+        try
+        {
+            await appGatewayService.RemoveDevice(deviceData.Id);
+            await accountViewModel.UpdateUserProfileAsync();
+            await UpdateDevices();
+        }
+        catch (Exception ex)
+        {
+            global::Utils.Logger.Log(ex);
+        }
     }
 }
