@@ -1,5 +1,6 @@
 using System;
 using Infrastructure.Interfaces;
+using Microsoft.UI.Input;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
@@ -8,6 +9,7 @@ using Miranda2.Helpers;
 using Miranda2.ViewModels;
 using Miranda2.Views.ShortcutsViews;
 using Windows.System;
+using Windows.UI.Core;
 using WinUIEx;
 
 namespace Miranda2.Views;
@@ -101,7 +103,8 @@ public sealed partial class ShellPageV3 : Page
         else if (frameSource == typeof(MainPage).FullName)
         {
             // Connect/Disconnect
-            if (navigationFrame.Content is MainPage mainPage && e.Key == Windows.System.VirtualKey.Up)
+            if (navigationFrame.Content is MainPage mainPage && e.Key == Windows.System.VirtualKey.Up &&
+                !InputKeyboardSource.GetKeyStateForCurrentThread(VirtualKey.Control).HasFlag(CoreVirtualKeyStates.Down))
             {
                 mainPage.ViewModel.Connect();
             }
@@ -263,6 +266,7 @@ public sealed partial class ShellPageV3 : Page
             if (navigationFrame.Content is MainPage mainPage)
             {
                 mainPage.ViewModel.Connect();
+                args.Handled = true;
             }
         }
     }
