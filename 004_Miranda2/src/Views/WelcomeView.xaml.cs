@@ -93,6 +93,12 @@ namespace Miranda2.Views
         private void WebView_NavigationCompleted(WebView2 sender, CoreWebView2NavigationCompletedEventArgs args)
         {
             Logger.Log("Webview navigation completed");
+            if (!args.IsSuccess)
+            {
+                // Page did not load; the fallback timer keeps running and moves the app on.
+                Logger.Log("Webview navigation failed: " + args.WebErrorStatus);
+                return;
+            }
             FallbackTimerStop();
             onboardingLogo.Opacity = 0;
             webView.Opacity = 1;
