@@ -19,8 +19,8 @@ public class SignInPolicyProvider : ISignInPolicyProvider
 
     public SignInPolicyProvider(Microsoft.Extensions.Hosting.IHost host)
     {
-        // Retries forever. Each retry first runs the sign-out handling, so it loops until the
-        // wrapped call stops throwing these codes.
+        // Each retry first runs the sign-out handling, so it loops until the wrapped call stops
+        // throwing these codes. NotFound and account deletion are rethrown after that handling.
         signInPolicy = Policy
             .Handle<RpcException>(ex => ex.StatusCode == StatusCode.Unauthenticated || ex.StatusCode == StatusCode.NotFound || ex.StatusCode == StatusCode.PermissionDenied || ex.StatusCode == StatusCode.InvalidArgument)
             .RetryForever(exception =>
@@ -34,6 +34,7 @@ public class SignInPolicyProvider : ISignInPolicyProvider
                     shortcutController.DeactivateShortcut(shortcutController.CurrentShortcut);
                 }
 
+                bool stopRetrying = false;
                 if (exception is RpcException rpcEx)
                 {
                     // Frame 1 is the caller of this handler inside Polly, not necessarily the
@@ -47,6 +48,7 @@ public class SignInPolicyProvider : ISignInPolicyProvider
                         // Tokens are removed before the view model is notified of the deletion.
                         host.Resolve<IAppsGatewayServiceClient>().RemoveTokens();
                         host.Resolve<IAccountViewModel>().AccountDeleted();
+                        stopRetrying = true;
                     }
                 }
                 try
@@ -65,6 +67,12 @@ public class SignInPolicyProvider : ISignInPolicyProvider
                 catch (Exception ex)
                 {
                     Utils.Logger.Log(ex);
+                }
+
+                // Throwing from onRetry aborts the retry and passes the exception to the caller.
+                if (stopRetrying || (exception is RpcException { StatusCode: StatusCode.NotFound }))
+                {
+                    throw exception;
                 }
             });
 
