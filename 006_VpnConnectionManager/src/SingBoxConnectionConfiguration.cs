@@ -129,11 +129,11 @@ namespace VpnConnectionManager
             var dnss = dns.Split(',');
 
             var rules = SplitTunnelSingBoxConfigurationManager.GenerateRulesConfig(splitTunnelHelper.IsSplitTunnelEnabled, splitTunnelHelper.UseVpn);
-            // Values are inserted verbatim without JSON escaping, so a quote or backslash in the
-            // password or names would produce invalid JSON.
+            // The password has quotes and backslashes escaped; other values are inserted verbatim
+            // without JSON escaping, so a quote or backslash in the names would produce invalid JSON.
             var str = config.Replace("{0}", ServerAddress)
                 .Replace("{1}", ServerPort.ToString())
-                .Replace("{2}", password)
+                .Replace("{2}", password.Replace("\\", "\\\\").Replace("\"", "\\\""))
                 .Replace("{3}", ServerName)
                 .Replace("{dns1}", dnss[0])
                 .Replace("{dns2}", dnss[1])
