@@ -454,7 +454,7 @@ namespace ShortcutDashboard
                     await UpdateShortcutGroupsViewModel(priorities);
                 }
 
-                _ = Task.Run(async () =>
+                dispatcherQueue.TryEnqueue(async () =>
                 {
                     await FetchShortcutsAndUpdateChache(onShortcutsUpdateFinished, priorities);
                     onShortcutsBackgroundUpdateFinished?.Invoke();
@@ -817,13 +817,13 @@ namespace ShortcutDashboard
                 // inbound bound; kill it before a new one can start.
                 KillStraySingBoxProcesses();
 
-                SetStatusConnecting();
-
                 if (shortcut?.SelectedShortcut?.SelectedCluster == null)
                 {
                     shortcut!.IsConnecting = false;
                     return;
                 }
+
+                SetStatusConnecting();
 
                 Logger.Log("ConnectCurrentShortcut: isReconnectOnFail: " + isReconnectOnFail);
                 if (!isReconnectOnFail)
