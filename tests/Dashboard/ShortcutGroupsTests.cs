@@ -96,6 +96,8 @@ public class ShortcutGroupsTests
         // Protocols by the priority list; the unlisted Hysteria2 goes last.
         var berlin = germany.Clusters.Single(c => c.Id == "de-ber");
         Assert.Equal(new[] { Protocol.ProtocolWireGuard, Protocol.ProtocolOpenVpnUdp, Protocol.ProtocolHysteria2 }, berlin.Protocols.Select(p => p.Protocol));
+        // A connect starts on the first of them, so the fallback can still try each of the others.
+        Assert.Equal(Protocol.ProtocolWireGuard, berlin.SelectedProtocol.Protocol);
 
         var purchases = 0;
         account.PurchaseAction = () => purchases++;

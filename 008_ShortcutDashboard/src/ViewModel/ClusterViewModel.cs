@@ -37,9 +37,8 @@ public class ClusterViewModel : ObservableRecipient, IClusterViewModel
         var protocols = cluster.Protocols.ToList();
         // OrderBy is stable, so protocols with equal priority keep their server order.
         Protocols = protocols.OrderBy(pd => ClusterFilters.GetProtocolSortPriority(pd.Protocol, protocolPriorities)).ToList();
-        // The initial selection is the server's first protocol, which may not be Protocols[0]
-        // after sorting.
-        SelectedProtocol = cluster.Protocols.FirstOrDefault();
+        // The initial selection is the highest-priority protocol, Protocols[0] after sorting.
+        SelectedProtocol = Protocols.FirstOrDefault();
         // Load relative to capacity, e.g. load 30 of capacity 120 gives 0.25; zero capacity gives
         // MaxValue so the cluster counts as fully loaded.
         index =
