@@ -318,11 +318,14 @@ namespace ShortcutDashboard.ViewModel
         {
             // Each ping task resolves the provider on its own and records its result in two
             // places. pingUpdates holds the value per cluster until the dispatcher applies it.
-            // pingResults feeds the success and average statistics. pingResults is a plain List
-            // that every ping task adds to, while pingUpdates is concurrent.
+            // pingResults feeds the success and average statistics. pingResults is a plain List,
+            // so every ping task adds to it under its lock, while pingUpdates is concurrent.
             var pingResult = (int)await this.host.Resolve<PingProvider>().GetAverageRoundtripTimeAsync(cluster.Hostname, 3);
             this.pingUpdates.TryAdd(cluster, pingResult); // Update dictionary with result
-            this.pingResults.Add(pingResult);
+            lock (this.pingResults)
+            {
+                this.pingResults.Add(pingResult);
+            }
         }
 
         private void SetCopy(ShortcutsGroup group)
