@@ -373,8 +373,8 @@ namespace BackendCommunicationManager
         }
 
         /// <summary>
-        /// async void: the caller cannot await this, and an RPC failure is raised on the
-        /// synchronization context instead of being returned.
+        /// async void: the caller cannot await this, and an RPC failure is logged instead of
+        /// being returned.
         /// </summary>
         public async void SubscribeForNewsletter(bool value)
         {
@@ -382,7 +382,14 @@ namespace BackendCommunicationManager
             var options = new CallOptions(headers);
 
             UpdateAccountSettingsRequest l_Request = new UpdateAccountSettingsRequest() { ReceiveNewsletters = value };
-            await client.UpdateAccountSettingsAsync(l_Request, options);
+            try
+            {
+                await client.UpdateAccountSettingsAsync(l_Request, options);
+            }
+            catch (Exception ex)
+            {
+                Logger.Log(ex);
+            }
         }
 
         public async Task RemoveDevice(string deviceId)
