@@ -167,7 +167,7 @@ namespace Analytics
             }
         }
 
-        public string HashedEmail => ComputeSha256Hash(accountViewModel.UserProfile.Email);
+        public string HashedEmail => accountViewModel.UserProfile?.Email == null ? null : ComputeSha256Hash(accountViewModel.UserProfile.Email);
         public string MACAddress  => container.Resolve<IUserInfoGetter>().DeviceID;
         public string DeviceModel => container.Resolve<IUserInfoGetter>().DeviceModel;
         public string DeviceName  => container.Resolve<IUserInfoGetter>().DeviceName;
@@ -887,8 +887,7 @@ namespace Analytics
             int secondsSinceEpoch = (int)DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
             postData.Add("event_time", secondsSinceEpoch);
 
-            // HashedEmail needs a loaded user profile with an email. Encoding.GetBytes throws on a
-            // null string.
+            // HashedEmail is null when no user profile with an email is loaded.
             var userData = new Dictionary<string, object> {
                 { "fbp", Fbp },
                 { "em", HashedEmail}
