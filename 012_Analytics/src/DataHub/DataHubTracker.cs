@@ -44,7 +44,7 @@ namespace Analytics.DataHub
             var data = JsonSerializer.Serialize(postData);
 
             var response = options.UseGet
-                               ? http.Get(DataHubResources.Track(options.ProxyUrl), data)
+                               ? http.Get(DataHubResources.Track(options.ProxyUrl), Uri.EscapeDataString(data))
                                : http.Post(DataHubResources.Track(options.ProxyUrl), data);
             sendData = data;
             return response == "1";
