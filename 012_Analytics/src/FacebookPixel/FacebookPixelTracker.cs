@@ -36,9 +36,9 @@ namespace Analytics.FacebookPixel
             // Produces a flat JSON object of the properties, e.g. {"a":1}.
             var data = JsonSerializer.Serialize(postData);
 
-            // With UseGet, the raw JSON goes after '?' without URL-encoding.
+            // With UseGet, the URL-encoded JSON goes after '?'.
             var response = options.UseGet
-                               ? http.Get(FacebookPixelResources.Track(options.ProxyUrl), data)
+                               ? http.Get(FacebookPixelResources.Track(options.ProxyUrl), Uri.EscapeDataString(data))
                                : http.Post(FacebookPixelResources.Track(options.ProxyUrl), data);
             sendData = data;
             return response == "1";
