@@ -339,9 +339,8 @@ public class SetOneTimeCodeViewModel : ObservableRecipient, INavigationAware
             {
                 switch (rpc.StatusCode)
                 {
+                    case Grpc.Core.StatusCode.PermissionDenied when rpc.Status.Detail == "delete account":
                     case Grpc.Core.StatusCode.InvalidArgument:
-                        // Only InvalidArgument reaches this branch, so the PermissionDenied half
-                        // of the condition can never be true here.
                         if ((rpc.StatusCode == Grpc.Core.StatusCode.InvalidArgument &&
                              rpc.Status.Detail.Equals("AccountDeleted")) ||
                             (rpc.StatusCode == Grpc.Core.StatusCode.PermissionDenied &&
