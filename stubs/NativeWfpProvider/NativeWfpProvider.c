@@ -2,7 +2,8 @@
  * Stand-in for NativeWfpProvider.dll, the kill switch's Windows Filtering Platform provider,
  * which can't be had off Windows. It filters nothing: each call is written as one line (the call's
  * name, then its strings, tab-separated, in UTF-8) to the file that the environment variable
- * NATIVE_WFP_PROVIDER_LOG names, if it is set. Strings come as UTF-16, as 010's P/Invokes send them.
+ * NATIVE_WFP_PROVIDER_LOG names, if it is set. Strings come as UTF-16, as NetWfpProvider's
+ * P/Invokes send them.
  * Built off Windows only, as NativeWfpProvider.dll beside the test assembly (tests/Tests.csproj).
  */
 #include <stdint.h>
