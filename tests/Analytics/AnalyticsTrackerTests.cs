@@ -27,8 +27,10 @@ public class AnalyticsTrackerTests
         return tracker;
     }
 
+    // The queue is read as the tracker's timer and other tests change it: Queue.ToArray copies
+    // without the enumerator's version check, and a slot emptied meanwhile reads as null.
     private static List<string> Labels(IEnumerable<IAnalyticsEvent> events, string tag) =>
-        events.Select(e => e.Label).Where(l => l != null && l.StartsWith(tag)).ToList();
+        events.Select(e => e?.Label).Where(l => l != null && l.StartsWith(tag)).ToList();
 
     [Fact]
     public void Events_WaitUntilAController_AndAfterTheLaunchEventTheTimerStillSendsThem()
@@ -40,14 +42,14 @@ public class AnalyticsTrackerTests
         tracker.SendEvent(CategoryAnalytics.App, ActionAnalytics.Start, tag + "2", 0, StartAppType.Normal);
 
         // No controller yet: everything stays queued.
-        Assert.Equal(new[] { tag + "1", tag + "2" }, Labels(tracker.AnalyticsEvents, tag));
+        Assert.Equal(new[] { tag + "1", tag + "2" }, Labels(tracker.AnalyticsEvents.ToArray(), tag));
 
         var controller = new RecordingController();
         controller.Run();
         tracker.SendEvent(CategoryAnalytics.App, ActionAnalytics.Click, tag + "3");
 
         var deadline = DateTime.UtcNow.AddSeconds(10);
-        while (DateTime.UtcNow < deadline && Labels(tracker.AnalyticsEvents, tag).Count > 0)
+        while (DateTime.UtcNow < deadline && Labels(tracker.AnalyticsEvents.ToArray(), tag).Count > 0)
         {
             Thread.Sleep(50);
         }
@@ -71,7 +73,7 @@ public class AnalyticsTrackerTests
         tracker.SendEvent(CategoryAnalytics.subscription, ActionAnalytics.Purchase, tag + "purchase", clearUtm: true);
         tracker.SendEvent(CategoryAnalytics.subscription, ActionAnalytics.Lead, tag + "lead");
 
-        var events = tracker.AnalyticsEvents.Where(e => e.Label?.StartsWith(tag) == true).ToDictionary(e => e.Label[tag.Length..]);
+        var events = tracker.AnalyticsEvents.ToArray().Where(e => e?.Label?.StartsWith(tag) == true).ToDictionary(e => e.Label[tag.Length..]);
         Assert.Null(events["click"].UtmSource);
         // The event that asks for clearing still carries the values; the next one does not.
         Assert.Equal(("newsletter", "email", "spring"), (events["purchase"].UtmSource, events["purchase"].UtmMedium, events["purchase"].UtmCampaign));
