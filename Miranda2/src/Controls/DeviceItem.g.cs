@@ -124,7 +124,7 @@ namespace Miranda2.Controls
         {
             get
             {
-                 return (object)GetValue(CommandParameterProperty); 
+                 return GetValue(CommandParameterProperty); 
             }
             set
             {

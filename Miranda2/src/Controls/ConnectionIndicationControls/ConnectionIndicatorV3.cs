@@ -19,6 +19,10 @@ namespace Miranda2.Controls.ConnectionIndicationControls
       this.TimeElapsed = "00:00";
     }
 
+    /// <summary>
+    /// Falls back to zero when the stored value is not a TimeSpan, such as before any time has
+    /// been set.
+    /// </summary>
     public TimeSpan TimeElapsedData
     {
       get
@@ -27,7 +31,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
       }
       set
       {
-        this.SetValue(ConnectionIndicatorV3.TimeElapsedDataProperty, (object) value);
+        this.SetValue(ConnectionIndicatorV3.TimeElapsedDataProperty, value);
       }
     }
 
@@ -37,10 +41,8 @@ namespace Miranda2.Controls.ConnectionIndicationControls
     {
       if (!(source is ConnectionIndicatorV3 indicator))
         return;
-      object newValue = e?.NewValue;
-      if (!(newValue is TimeSpan))
+      if (e?.NewValue is not TimeSpan timeSpan)
         return;
-      TimeSpan timeSpan = (TimeSpan) newValue;
       // Hours appear only when nonzero, so 1:05:09 shows "01:05:09" and 0:05:09 shows "05:09";
       // whole days are dropped from the text.
       indicator.TimeElapsed = (timeSpan.Hours != 0 ? timeSpan.ToString("hh\\:") : "") + timeSpan.ToString("mm\\:ss");
@@ -51,10 +53,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
 
     private void ApplyState()
     {
-      // Falls back to zero when the stored value is not a TimeSpan, such as before any time has
-      // been set.
-      TimeSpan single = this.GetValue(ConnectionIndicatorV3.TimeElapsedDataProperty) is TimeSpan timeElapsedData ? timeElapsedData : TimeSpan.Zero;
-      ConnectionIndicatorState target = ConnectionIndicatorStateResolver.Resolve(this.IsFlagSet(ConnectionIndicatorV3.IsConnectedProperty), this.IsFlagSet(ConnectionIndicatorV3.IsConnectingProperty), this.IsFlagSet(ConnectionIndicatorV3.IsDisconnectedProperty), single);
+      ConnectionIndicatorState target = ConnectionIndicatorStateResolver.Resolve(this.IsFlagSet(ConnectionIndicatorV3.IsConnectedProperty), this.IsFlagSet(ConnectionIndicatorV3.IsConnectingProperty), this.IsFlagSet(ConnectionIndicatorV3.IsDisconnectedProperty), this.TimeElapsedData);
       // Skipping an unchanged state keeps the per-second timer updates from rewriting opacities
       // and logging on every tick.
       if (target == this.appliedState)
@@ -84,7 +83,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
       (source as ConnectionIndicatorV3)?.ApplyState();
     }
 
-    public static readonly DependencyProperty TimeElapsedDataProperty = DependencyProperty.Register("TimeElapsedData", typeof (TimeSpan), typeof (ConnectionIndicatorV3), new PropertyMetadata((object) null, new PropertyChangedCallback(ChangeTimeElapsedData)));
+    public static readonly DependencyProperty TimeElapsedDataProperty = DependencyProperty.Register("TimeElapsedData", typeof (TimeSpan), typeof (ConnectionIndicatorV3), new PropertyMetadata(null, new PropertyChangedCallback(ChangeTimeElapsedData)));
 
     public string TimeElapsed
     {
@@ -94,17 +93,17 @@ namespace Miranda2.Controls.ConnectionIndicationControls
       }
       set
       {
-        this.SetValue(ConnectionIndicatorV3.TimeElapsedProperty, (object) value);
+        this.SetValue(ConnectionIndicatorV3.TimeElapsedProperty, value);
       }
     }
 
-    public static readonly DependencyProperty TimeElapsedProperty = DependencyProperty.Register("TimeElapsed", typeof (string), typeof (ConnectionIndicatorV3), new PropertyMetadata((object) "Unknown"));
+    public static readonly DependencyProperty TimeElapsedProperty = DependencyProperty.Register("TimeElapsed", typeof (string), typeof (ConnectionIndicatorV3), new PropertyMetadata("Unknown"));
 
-    public static readonly DependencyProperty IsConnectedProperty = DependencyProperty.Register("IsConnected", typeof (bool), typeof (ConnectionIndicatorV3), new PropertyMetadata((object) null, new PropertyChangedCallback(ChangeStatus)));
+    public static readonly DependencyProperty IsConnectedProperty = DependencyProperty.Register("IsConnected", typeof (bool), typeof (ConnectionIndicatorV3), new PropertyMetadata(null, new PropertyChangedCallback(ChangeStatus)));
 
-    public static readonly DependencyProperty IsDisconnectedProperty = DependencyProperty.Register("IsDisconnected", typeof (bool), typeof (ConnectionIndicatorV3), new PropertyMetadata((object) null, new PropertyChangedCallback(ChangeStatus)));
+    public static readonly DependencyProperty IsDisconnectedProperty = DependencyProperty.Register("IsDisconnected", typeof (bool), typeof (ConnectionIndicatorV3), new PropertyMetadata(null, new PropertyChangedCallback(ChangeStatus)));
 
-    public static readonly DependencyProperty IsConnectingProperty = DependencyProperty.Register("IsConnecting", typeof (bool), typeof (ConnectionIndicatorV3), new PropertyMetadata((object) null, new PropertyChangedCallback(ChangeStatus)));
+    public static readonly DependencyProperty IsConnectingProperty = DependencyProperty.Register("IsConnecting", typeof (bool), typeof (ConnectionIndicatorV3), new PropertyMetadata(null, new PropertyChangedCallback(ChangeStatus)));
 
     public bool IsConnected
     {
@@ -114,7 +113,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
       }
       set
       {
-        this.SetValue(ConnectionIndicatorV3.IsConnectedProperty, (object) value);
+        this.SetValue(ConnectionIndicatorV3.IsConnectedProperty, value);
       }
     }
 
@@ -126,7 +125,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
       }
       set
       {
-        this.SetValue(ConnectionIndicatorV3.IsDisconnectedProperty, (object) value);
+        this.SetValue(ConnectionIndicatorV3.IsDisconnectedProperty, value);
       }
     }
 
@@ -138,7 +137,7 @@ namespace Miranda2.Controls.ConnectionIndicationControls
       }
       set
       {
-        this.SetValue(ConnectionIndicatorV3.IsConnectingProperty, (object) value);
+        this.SetValue(ConnectionIndicatorV3.IsConnectingProperty, value);
       }
     }
     }
