@@ -24,5 +24,5 @@ public enum EnhancerState
     OnlyAdblockEnabled = Medium_Adblock,
     KidsMode = KidsMode_Enhancers,
     // Security and ad block both on.
-    AllDisabled = Advanced
+    AllEnabled = Advanced
 }

@@ -166,7 +166,7 @@ public partial class EnhancersViewModel : ObservableRecipient, INavigationAware
         this.State = enhancersHelper switch
         {
             { IsKidsModeEnabled: true } => EnhancerState.KidsMode,
-            { IsSecurityEnabled: true, IsAdBlockEnabled: true } => EnhancerState.AllDisabled,
+            { IsSecurityEnabled: true, IsAdBlockEnabled: true } => EnhancerState.AllEnabled,
             { IsSecurityEnabled: false, IsAdBlockEnabled: false } => EnhancerState.OnlyServerwithTCP,
             { IsSecurityEnabled: true, IsAdBlockEnabled: false } => EnhancerState.OnlyThreatShiedEnabled,
             { IsSecurityEnabled: false, IsAdBlockEnabled: true } => EnhancerState.OnlyAdblockEnabled,
