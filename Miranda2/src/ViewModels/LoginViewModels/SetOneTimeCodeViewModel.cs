@@ -339,7 +339,7 @@ public class SetOneTimeCodeViewModel : ObservableRecipient, INavigationAware
             {
                 switch (rpc.StatusCode)
                 {
-                    case Grpc.Core.StatusCode.PermissionDenied when rpc.Status.Detail == "delete account":
+                    case Grpc.Core.StatusCode.PermissionDenied when global::Account.AuthFailurePolicy.IsAccountDeleted(rpc.StatusCode, rpc.Status.Detail):
                     case Grpc.Core.StatusCode.InvalidArgument:
                         if ((rpc.StatusCode == Grpc.Core.StatusCode.InvalidArgument &&
                              rpc.Status.Detail.Equals("AccountDeleted")) ||
