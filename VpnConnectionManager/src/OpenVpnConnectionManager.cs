@@ -221,7 +221,7 @@ namespace VpnConnectionManager
             if (!passwordWasAsked)
             {
                 
-                e.Password = credentialManager.GetNodeCredential(shortcutId).Password;
+                e.Password = credentialManager.GetNodeCredential(shortcutId)?.Password;
 
                 passwordWasAsked = true;
             }
