@@ -31,8 +31,8 @@ namespace VpnConnectionManager
         private List<string> logs = new List<string>();
 
         /// <summary>
-        /// Credentials are supplied once. A second prompt means they were rejected, and the answer
-        /// is null.
+        /// Credentials are supplied once per Connect. A second prompt means they were rejected, and
+        /// the answer is null.
         /// </summary>
         private bool passwordWasAsked;
 
@@ -130,6 +130,7 @@ namespace VpnConnectionManager
 	            // connecting or connected do nothing.
 	            if (status == VpnConnectionStatus.Disconnected || status == VpnConnectionStatus.Error)
                 {
+                    passwordWasAsked = false;
                     openVpn.Connect();
                 }
 	        }

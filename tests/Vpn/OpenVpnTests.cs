@@ -35,6 +35,12 @@ public class OpenVpnTests
         await manager.Disconnect();
         await disconnected.Task.WaitAsync(TimeSpan.FromSeconds(30));
         Assert.Equal(VpnConnectionStatus.Disconnected, await manager.GetStatus());
+
+        // The same manager connects again: the new prompt gets the stored credentials.
+        connected = new TaskCompletionSource();
+        await manager.Connect(null, "shortcut-1");
+        await connected.Task.WaitAsync(TimeSpan.FromSeconds(30));
+        await manager.Disconnect();
         OpenVpnConnectionConfiguration.DeleteOpenVpnConfig("Vpn Test Connect");
     }
 
