@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using System.Collections.ObjectModel;
 using Account.ViewModel;
 using Google.Protobuf;
 using Elrator.Apps;
@@ -7,6 +8,9 @@ using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
+using Miranda2.Helpers;
+using Miranda2.ViewModels.SidePanelViewModels;
+using ShortcutDashboard;
 using ShortcutDashboard.ViewModel;
 using ShortcutHelpers;
 using Xunit;
@@ -164,5 +168,22 @@ public class ShortcutGroupsTests
         Assert.Equal(new[] { "fr", "us" }, group.RecentShortcuts.Select(s => s.Id));
         Assert.Equal(new[] { "de" }, group.Shortcuts.Select(s => s.Id));
         Assert.False(group.RecentsEmpty);
+    }
+
+    [Fact]
+    public void StreamingPane_OpensEmpty_WhenNoStreamingGroupCame()
+    {
+        // The controller as it stands once the groups are loaded; its constructor needs the UI
+        // thread's dispatcher.
+        var controller = (ShortcutDashboardController)RuntimeHelpers.GetUninitializedObject(typeof(ShortcutDashboardController));
+        typeof(ShortcutDashboardController).GetProperty(nameof(controller.ShortcutGroups))!
+            .SetValue(controller, new ObservableCollection<ShortcutsGroupViewModel> { BuildGroup() });
+        var paneHost = new HostBuilder().ConfigureServices(services => services.AddSingleton(controller)).Build();
+        var pane = new StreamingViewModel(paneHost, null!, new ProtocolSelectionHelper(), null!);
+
+        pane.OnNavigatedTo(null!);
+
+        Assert.Null(pane.Item);
+        Assert.False(pane.ShowHysteria2Placeholder);
     }
 }

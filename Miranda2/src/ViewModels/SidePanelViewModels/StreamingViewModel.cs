@@ -68,12 +68,11 @@ public class StreamingViewModel : ObservableRecipient, INavigationAware
         var items = shortcutDashboardController.ShortcutGroups;
         if (items != null && items.Count > 0)
         {
-            // First throws when no non-null tv group exists, even though the list itself is
-            // non-empty.
-            Item = items.First(i => i != null && i.ShortcutType == ShortcutType.tv);
+            // Item stays null when no tv group came.
+            Item = items.FirstOrDefault(i => i != null && i.ShortcutType == ShortcutType.tv);
             // The placeholder shows only when both hold: no streaming shortcuts and Hysteria2
             // selected; an empty list under another protocol shows nothing.
-            ShowHysteria2Placeholder = Item.Shortcuts.Count == 0 &&
+            ShowHysteria2Placeholder = (Item?.Shortcuts.Count ?? 0) == 0 &&
                                        protocolSelectionHelper.SelectedProtocol == VpnProtocolOptions.SingBoxTcp;
         }
     }
