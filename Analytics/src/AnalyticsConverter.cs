@@ -906,12 +906,11 @@ namespace Analytics
                 postData.Add("custom_data", customData);
             }
 
-            // The event is wrapped in a one-element "data" array next to the test event code, so
-            // callers get this outer object rather than the event itself.
+            // The event is wrapped in a one-element "data" array, so callers get this outer object
+            // rather than the event itself.
             var dataArray = new Dictionary<string, object>
             {
-                {"data", new[] {postData}},
-                {"test_event_code", "TEST81088"}
+                {"data", new[] {postData}}
             };
 
             return dataArray;

@@ -1,6 +1,13 @@
+using System.Runtime.CompilerServices;
+using Account.ViewModel;
 using Analytics;
+using AnalyticsEvents;
 using Infrastructure.Enums;
+using Infrastructure.Interfaces;
 using Infrastructure.Interfaces.Analytics;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+using Utils;
 using Xunit;
 
 namespace Tests.Analytics;
@@ -78,5 +85,24 @@ public class AnalyticsTrackerTests
         // The event that asks for clearing still carries the values; the next one does not.
         Assert.Equal(("newsletter", "email", "spring"), (events["purchase"].UtmSource, events["purchase"].UtmMedium, events["purchase"].UtmCampaign));
         Assert.Equal(("", "", ""), (events["lead"].UtmSource, events["lead"].UtmMedium, events["lead"].UtmCampaign));
+    }
+
+    [Fact]
+    public void AdConversion_IsSentAsARealEvent_NotATestOne()
+    {
+        // No profile loaded yet; the device data's constructor needs DPAPI, which isn't there off Windows.
+        var account = (AccountViewModel)RuntimeHelpers.GetUninitializedObject(typeof(AccountViewModel));
+        var host = new HostBuilder().ConfigureServices(services => services
+            .AddSingleton<IAccountViewModel>(account)
+            .AddSingleton<IUserInfoGetter>((UserInfoGetter)RuntimeHelpers.GetUninitializedObject(typeof(UserInfoGetter)))
+            .AddSingleton<IAnalyticsConverter, AnalyticsConverter>()
+            .AddSingleton<IGDPRHelper, Miranda2.Utils.GDPRHelper>()).Build();
+
+        var payload = host.Services.GetRequiredService<IAnalyticsConverter>()
+            .ConvertToFacebookPixel(new AnalyticsEvent { Category = CategoryAnalytics.subscription, Action = ActionAnalytics.SuccessfulPurchase });
+
+        Assert.Equal(new[] { "data" }, payload.Keys);
+        var data = Assert.Single((Dictionary<string, object>[])payload["data"]);
+        Assert.Equal("ElraTorPurchase", data["event_name"]);
     }
 }
