@@ -207,8 +207,19 @@ public class NetworkInterfaceInfo
             networkListPointer,
             typeof(NativeMethods.WLAN_AVAILABLE_NETWORK_LIST))!;
 
-        // Parse the first network
+        // Parse the connected network (WLAN_AVAILABLE_NETWORK_CONNECTED), else the first one
         var network = networkList.Networks[0]; // assuming at least one network is found
+        var networkSize = Marshal.SizeOf<NativeMethods.WLAN_AVAILABLE_NETWORK>();
+        var networksOffset = Marshal.OffsetOf<NativeMethods.WLAN_AVAILABLE_NETWORK_LIST>(nameof(NativeMethods.WLAN_AVAILABLE_NETWORK_LIST.Networks));
+        for (var i = 0; i < networkList.dwNumberOfItems; i++)
+        {
+            var candidate = Marshal.PtrToStructure<NativeMethods.WLAN_AVAILABLE_NETWORK>(networkListPointer + (int)networksOffset + i * networkSize);
+            if ((candidate.dwFlags & 1) != 0)
+            {
+                network = candidate;
+                break;
+            }
+        }
 
         // The SSID length is used as given in the structure. The SSID is raw bytes, decoded here
         // as UTF-8.
