@@ -205,8 +205,8 @@ public class SettingsViewModel : ObservableRecipient
         // line above.
         if (accountViewModel.ShouldShowDiiaSection)
             BannerItems.Add(new(
-            App.CurrentApp.Locale.BannerDiiaDescription, 
             App.CurrentApp.Locale.BannerDiiaTitle,
+            App.CurrentApp.Locale.BannerDiiaDescription, 
             App.CurrentApp.Locale.BannerDiiaCta,
             "ms-appx:///Assets/banner-diia.svg",
             GoToDiia,
